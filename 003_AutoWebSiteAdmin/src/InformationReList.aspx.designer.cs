@@ -1,0 +1,33 @@
+namespace AutoWebSite.Admin
+{
+    public partial class InformationReList
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.Button Button4;
+
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+
+        protected global::System.Web.UI.WebControls.ValidationSummary ValidationSummary1;
+
+        protected global::System.Web.UI.WebControls.Button Button5;
+
+        protected global::System.Web.UI.WebControls.TextBox TextBox12;
+
+        protected global::System.Web.UI.WebControls.RadioButton RadioButton1;
+
+        protected global::System.Web.UI.WebControls.RadioButton RadioButton2;
+
+        protected global::System.Web.UI.WebControls.RadioButton RadioButton3;
+
+        protected global::System.Web.UI.WebControls.RadioButton RadioButton4;
+
+        protected global::System.Web.UI.WebControls.TextBox TextBox9;
+
+        protected global::System.Web.UI.WebControls.TextBox TextBox10;
+
+        protected global::System.Web.UI.WebControls.RangeValidator RangeValidator1;
+
+        protected global::System.Web.UI.WebControls.RangeValidator RangeValidator3;
+    }
+}
