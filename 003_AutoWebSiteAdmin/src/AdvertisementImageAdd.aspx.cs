@@ -191,7 +191,7 @@ namespace AutoWebSite.Admin
                             // Width and height are parsed again here, so both boxes must hold
                             // integers before uploading. Otherwise Convert throws and
                             // Button3_Click swallows it.
-                            Bitmap tempImage1 = imageSet.SmallPic(FilePath + fileName1, Convert.ToInt32(TextBox3.Text.Trim()), Convert.ToInt32(TextBox6.Text.Trim()));
+                            Bitmap tempImage1 = (Bitmap)imageSet.SmallPic(FilePath + fileName1, Convert.ToInt32(TextBox3.Text.Trim()), Convert.ToInt32(TextBox6.Text.Trim()));
 
                             // The full-size original stays on disk next to the thumbnail. Only the
                             // thumbnail path is returned.

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using AutoWebClass;
-using AutoWebClass.Logic;
 
 namespace AutoWebSite.Admin
 {
