@@ -250,7 +250,7 @@ namespace AutoWebSite.Admin
                 GridView1.PageIndex = this.page;
             }
             //绑定数据
-            GridView1.DataSource = infoimages;
+            GridView1.DataSource = infoimages.ToList();
             GridView1.DataBind();
 
         }

@@ -248,7 +248,7 @@ namespace AutoWebSite.Admin
                 GridView1.PageIndex = this.page;
             }
             //绑定数据
-            GridView1.DataSource = infovideos;
+            GridView1.DataSource = infovideos.ToList();
             GridView1.DataBind();
 
         }

@@ -211,7 +211,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = this.page;
             }
-            GridView1.DataSource = query;
+            GridView1.DataSource = query.ToList();
             GridView1.DataBind();
         }
 
