@@ -70,10 +70,9 @@ namespace AutoWebSite.Admin
                         }
                         else
                         {
-                            // Each InformationRe row is removed inside this foreach. The
-                            // enumeration stays valid only if that collection is not changed while
-                            // it is being walked.
-                            foreach(InformationRe qInformationRe in qInformation.InformationRe)
+                            // DeleteObject takes a reply out of qInformation.InformationRe, so the
+                            // loop walks a copy of that collection.
+                            foreach(InformationRe qInformationRe in qInformation.InformationRe.ToList())
                             {
                                 dc.DeleteObject(qInformationRe);
                             }

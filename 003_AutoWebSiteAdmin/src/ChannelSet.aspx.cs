@@ -163,7 +163,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendText> rcet = dc.Relation_Channel_ExtendText.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendText rct in rcet)
                     {
-                        Label1.Text += "<br />" + HttpUtility.HtmlEncode(rct.ExtendText.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendTextModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rct.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendTextDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rct.Id.ToString() + "\">删除</a>]";
+                        Label1.Text += "<br />" + HttpUtility.HtmlEncode(rct.ExtendText.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendTextModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rct.ExtendTextId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendTextDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rct.ExtendTextId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 文本域处理
@@ -171,7 +171,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendTextarea> rcety = dc.Relation_Channel_ExtendTextarea.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendTextarea rcty in rcety)
                     {
-                        Label2.Text += "<br />" + HttpUtility.HtmlEncode(rcty.ExtendTextarea.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendTextareaModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rcty.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendTextareaDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rcty.Id.ToString() + "\">删除</a>]";
+                        Label2.Text += "<br />" + HttpUtility.HtmlEncode(rcty.ExtendTextarea.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendTextareaModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rcty.ExtendTextareaId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendTextareaDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rcty.ExtendTextareaId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 数值处理
@@ -179,7 +179,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendInt> rcen = dc.Relation_Channel_ExtendInt.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendInt rcn in rcen)
                     {
-                        Label3.Text += "<br />" + HttpUtility.HtmlEncode(rcn.ExtendInt.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendIntModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rcn.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendIntDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rcn.Id.ToString() + "\">删除</a>]";
+                        Label3.Text += "<br />" + HttpUtility.HtmlEncode(rcn.ExtendInt.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendIntModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rcn.ExtendIntId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendIntDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rcn.ExtendIntId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 金额处理
@@ -187,7 +187,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendMoney> rcem = dc.Relation_Channel_ExtendMoney.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendMoney rem in rcem)
                     {
-                        Label4.Text += "<br />" + HttpUtility.HtmlEncode(rem.ExtendMoney.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendMoneyModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rem.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendMoneyDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rem.Id.ToString() + "\">删除</a>]";
+                        Label4.Text += "<br />" + HttpUtility.HtmlEncode(rem.ExtendMoney.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendMoneyModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rem.ExtendMoneyId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendMoneyDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rem.ExtendMoneyId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 日期时间处理
@@ -195,7 +195,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendDate> rced = dc.Relation_Channel_ExtendDate.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendDate rd in rced)
                     {
-                        Label5.Text += "<br />" + HttpUtility.HtmlEncode(rd.ExtendDate.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendDateModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rd.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendDateDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rd.Id.ToString() + "\">删除</a>]";
+                        Label5.Text += "<br />" + HttpUtility.HtmlEncode(rd.ExtendDate.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendDateModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rd.ExtendDateId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendDateDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rd.ExtendDateId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 图片上传处理
@@ -203,7 +203,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendPicture> recp = dc.Relation_Channel_ExtendPicture.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendPicture rp in recp)
                     {
-                        Label6.Text += "<br />" + HttpUtility.HtmlEncode(rp.ExtendPicture.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendPictureModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rp.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendPictureDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rp.Id.ToString() + "\">删除</a>]";
+                        Label6.Text += "<br />" + HttpUtility.HtmlEncode(rp.ExtendPicture.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendPictureModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rp.ExtendPictureId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendPictureDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rp.ExtendPictureId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 附件上传处理
@@ -211,7 +211,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendAttachment> reca = dc.Relation_Channel_ExtendAttachment.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendAttachment ra in reca)
                     {
-                        Label7.Text += "<br />" + HttpUtility.HtmlEncode(ra.ExtendAttachment.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendAttachmentModi.aspx?ChannelId=" + id.ToString() + "&Id=" + ra.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendAttachmentDel.aspx?ChannelId=" + id.ToString() + "&Id=" + ra.Id.ToString() + "\">删除</a>]";
+                        Label7.Text += "<br />" + HttpUtility.HtmlEncode(ra.ExtendAttachment.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendAttachmentModi.aspx?ChannelId=" + id.ToString() + "&Id=" + ra.ExtendAttachmentId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendAttachmentDel.aspx?ChannelId=" + id.ToString() + "&Id=" + ra.ExtendAttachmentId.ToString() + "\">删除</a>]";
                     }
                     #endregion
                     #region 复选选择处理
@@ -219,10 +219,9 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendRadio> recr = dc.Relation_Channel_ExtendRadio.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendRadio rr in recr)
                     {
-                        // The field links pass the relation row Id, while the option links below
-                        // pass the ExtendRadio Id as ExtendId. The two Ids belong to different
-                        // tables.
-                        Label8.Text += "<br />" + HttpUtility.HtmlEncode(rr.ExtendRadio.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendRadioItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.Id.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendRadioModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendRadioDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.Id.ToString() + "\">删除</a>]";
+                        // The field links pass the ExtendRadio Id as Id, the Id that the field
+                        // pages read; the option links below pass the same Id as ExtendId.
+                        Label8.Text += "<br />" + HttpUtility.HtmlEncode(rr.ExtendRadio.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendRadioItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.ExtendRadioId.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendRadioModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.ExtendRadioId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendRadioDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rr.ExtendRadioId.ToString() + "\">删除</a>]";
                         //处理radio的选择项
                         if (rr.ExtendRadio.ExtendRadioItem.Count > 0)
                         {
@@ -240,7 +239,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendCheck> recc = dc.Relation_Channel_ExtendCheck.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendCheck rc in recc)
                     {
-                        Label9.Text += "<br />" + HttpUtility.HtmlEncode(rc.ExtendCheck.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendCheckItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.Id.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendCheckModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendCheckDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.Id.ToString() + "\">删除</a>]";
+                        Label9.Text += "<br />" + HttpUtility.HtmlEncode(rc.ExtendCheck.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendCheckItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.ExtendCheckId.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendCheckModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.ExtendCheckId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendCheckDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rc.ExtendCheckId.ToString() + "\">删除</a>]";
                         //处理checkbox的选择项
                         if (rc.ExtendCheck.ExtendCheckItem.Count > 0)
                         {
@@ -257,7 +256,7 @@ namespace AutoWebSite.Admin
                     List<Relation_Channel_ExtendDrop> recdr = dc.Relation_Channel_ExtendDrop.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id).ToList();
                     foreach (Relation_Channel_ExtendDrop rdr in recdr)
                     {
-                        Label10.Text += "<br />" + HttpUtility.HtmlEncode(rdr.ExtendDrop.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendDropItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.Id.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendDropModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.Id.ToString() + "\">修改</a>]" + "[<a href=\"ExtendDropDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.Id.ToString() + "\">删除</a>]";
+                        Label10.Text += "<br />" + HttpUtility.HtmlEncode(rdr.ExtendDrop.Title) + "&nbsp;&nbsp;&nbsp;[<a href=\"ExtendDropItemAdd.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.ExtendDropId.ToString() + "\">添加选择项</a>]" + "[<a href=\"ExtendDropModi.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.ExtendDropId.ToString() + "\">修改</a>]" + "[<a href=\"ExtendDropDel.aspx?ChannelId=" + id.ToString() + "&Id=" + rdr.ExtendDropId.ToString() + "\">删除</a>]";
                         //处理下拉的选择项
                         if (rdr.ExtendDrop.ExtendDropItem.Count > 0)
                         {
@@ -271,8 +270,8 @@ namespace AutoWebSite.Admin
                     #endregion
                     #region 树型选择处理
                     Label11.Text = "[<a href=\"ExtendTreeAdd.aspx?ChannelId=" + id.ToString() + "\">添加扩展字段</a>]";
-                    // Unlike the other sections, tree links pass ExtendTreeId as Id rather than
-                    // the relation row Id.
+                    // As in the other sections, the field links pass the field's own Id
+                    // (ExtendTreeId), not the relation row Id.
                     foreach (Relation_Channel_ExtendTree ret in dc.Relation_Channel_ExtendTree.Where(t => t.ChannelId == id).OrderByDescending(c => c.Id))
                     {
                         TreeView treeView = new TreeView();
