@@ -48,7 +48,7 @@ namespace AutoWebSite.Admin
                     page = Convert.ToInt32(Request.QueryString["Page"].ToString());
                 }
             }
-            bindGridView(page);
+            if (!this.Page.IsPostBack) bindGridView(page);
         }
 
 
@@ -304,7 +304,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = page;
             }
-            GridView1.DataSource = list;
+            GridView1.DataSource = list.ToList();
             GridView1.DataBind();
         }
 
