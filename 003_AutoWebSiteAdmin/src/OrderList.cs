@@ -63,7 +63,7 @@ namespace AutoWebSite.Admin
                 }
             }
 
-            bindGridView(page);
+            if (!this.Page.IsPostBack) bindGridView(page);
         }
         protected void Page_PreInit(object sender, EventArgs e)
         {
@@ -251,7 +251,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = this.page;
             }
-            GridView1.DataSource = ii;
+            GridView1.DataSource = ii.ToList();
             GridView1.DataBind();
         }
 
