@@ -21,13 +21,12 @@ namespace AutoWeb.Tests
             AutoWeb.Stubs.EdmSchemaResources.Register();
         }
 
-        /// <summary>A new administrator with an e-mail address; the sender's password in Config must not be empty either.</summary>
+        /// <summary>A new administrator with an e-mail address.</summary>
         private static string NewAdministrator(string password)
         {
             string name = LibraryDataTests.NewName("admin");
             Membership.CreateAdmin(name, password);
             Db.Scalar("update \"Administrator\" set \"Email\"=@p0 where \"Name\"=@p1", name + "@localhost", name);
-            Db.Scalar("update \"Config\" set \"EmailPassword\"='secret' where coalesce(\"EmailPassword\",'')=''");
             return name;
         }
 
