@@ -327,7 +327,7 @@ namespace AutoWebSite.Admin
                 {
                     this.GridView1.PageIndex = this.page;
                 }
-                GridView1.DataSource = Administrator;
+                GridView1.DataSource = Administrator.ToList();
                 
             }
             else
@@ -340,7 +340,7 @@ namespace AutoWebSite.Admin
                 {
                     this.GridView1.PageIndex = this.page;
                 }
-                GridView1.DataSource = Administrator;
+                GridView1.DataSource = Administrator.ToList();
             }
             GridView1.DataBind();
         }

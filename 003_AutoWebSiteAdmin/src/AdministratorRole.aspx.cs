@@ -131,11 +131,12 @@ namespace AutoWebSite.Admin
 
         protected void GridView1_RowCommand(object sender, GridViewCommandEventArgs e)
         {
+            int aId = Convert.ToInt32(this.adminId);
             if (e.CommandName == "Del")
             {
                 int rId=Convert.ToInt32(e.CommandArgument.ToString());
                 // RoleId and AdministratorId are nullable columns, hence the (int?) casts.
-                Relation_Role_Administrator record = dc.Relation_Role_Administrator.Where(r => r.RoleId == (int?)rId && r.AdministratorId == (int?)Convert.ToInt32(this.adminId)).FirstOrDefault();
+                Relation_Role_Administrator record = dc.Relation_Role_Administrator.Where(r => r.RoleId == (int?)rId && r.AdministratorId == (int?)aId).FirstOrDefault();
                 // Revoking a role that is not granted does nothing but still redirects.
                 if(record!=null)
                 {
@@ -150,7 +151,7 @@ namespace AutoWebSite.Admin
             if (e.CommandName == "Role")
             {
                 int rId = Convert.ToInt32(e.CommandArgument.ToString());
-                Relation_Role_Administrator record = dc.Relation_Role_Administrator.Where(r => r.RoleId == (int?)rId && r.AdministratorId == (int?)Convert.ToInt32(this.adminId)).FirstOrDefault();
+                Relation_Role_Administrator record = dc.Relation_Role_Administrator.Where(r => r.RoleId == (int?)rId && r.AdministratorId == (int?)aId).FirstOrDefault();
                 // A grant is added only when no link exists, so repeated clicks never create
                 // duplicate rows.
                 if(record==null)
@@ -203,7 +204,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = this.page;
             }
-            GridView1.DataSource = query;
+            GridView1.DataSource = query.ToList();
             GridView1.DataBind();
         }
 
@@ -227,9 +228,10 @@ namespace AutoWebSite.Admin
         protected string Station(object dateItem) {
             string str = "<span title=\"未授权\" style=\"color:#666666\">×</span>";
             int id = Convert.ToInt32(DataBinder.Eval(dateItem, "Id").ToString());
+            int aId = Convert.ToInt32(this.adminId);
             Relation_Role_Administrator record = dc.Relation_Role_Administrator
-                .Where(i => i.AdministratorId == (int?)Convert.ToInt32(this.adminId)
-                    && i.RoleId == (int?)Convert.ToInt32(id)).FirstOrDefault();
+                .Where(i => i.AdministratorId == (int?)aId
+                    && i.RoleId == (int?)id).FirstOrDefault();
             if (record != null)
             {
                 str = "<span title=\"已授权\" style=\"color:#0066FF\">√</span>";

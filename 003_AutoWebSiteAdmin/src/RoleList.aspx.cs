@@ -109,13 +109,13 @@ namespace AutoWebSite.Admin
             {
 
                 var model = dc.Role.OrderByDescending(Role => Role.Id);
-                GridView1.DataSource = model;
+                GridView1.DataSource = model.ToList();
             }
             else
             {
                 string sql = "select VALUE a from AutoWebSiteEntities.Role as a where " + sqlwhere + " order by a.Id desc";
                 var model = dc.CreateQuery<AutoWebClass.Role>(sql, new System.Data.Objects.ObjectParameter("title", keyword));
-                GridView1.DataSource = model;
+                GridView1.DataSource = model.ToList();
             }
             if (this.page > 0)
             {

@@ -250,7 +250,7 @@ namespace AutoWebSite.Admin
             }
             if(this.page > 0 )
                 GridView1.PageIndex=this.page;
-            GridView1.DataSource = pss;
+            GridView1.DataSource = pss.ToList();
             GridView1.DataBind();
         }
 

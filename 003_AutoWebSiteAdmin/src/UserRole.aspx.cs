@@ -194,7 +194,7 @@ namespace AutoWebSite.Admin
             // binding, including the one set in PageIndexChanging.
             if (this.page > 0)
                 GridView1.PageIndex = this.page;
-            GridView1.DataSource = RoleList;
+            GridView1.DataSource = RoleList.ToList();
             GridView1.DataBind();
         }
         protected void Button5_Click(object sender, EventArgs e)
