@@ -393,7 +393,7 @@ namespace AutoWebSite.Admin
                 // Convert.ToDateTime parses by the server's current culture and throws on text it
                 // cannot read.
                 parameters.Add(new ObjectParameter("addFrom", Convert.ToDateTime(TextBox9.Text.Trim())));
-                parameters.Add(new ObjectParameter("addTo", Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1)));
+                parameters.Add(new ObjectParameter("addTo", Convert.ToDateTime(TextBox10.Text.Trim())));
                 if (strw.Length == 0)
                 {
                     strw = " (SqlServer.DATEDIFF('DAY', @addFrom, a.AddTime) >=0 and SqlServer.DATEDIFF('DAY', @addTo, a.AddTime) <=0)";
@@ -484,7 +484,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = page;
             }
-            GridView1.DataSource = ies;
+            GridView1.DataSource = ies.ToList();
             GridView1.DataBind();
             #endregion
         }

@@ -308,7 +308,7 @@ namespace AutoWebSite.Admin
                 }
                 // Convert.ToDateTime throws a FormatException on text it cannot parse.
                 parameters.Add(new ObjectParameter("StartTime", Convert.ToDateTime(TextBox9.Text.Trim())));
-                parameters.Add(new ObjectParameter("EndTime", Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1)));
+                parameters.Add(new ObjectParameter("EndTime", Convert.ToDateTime(TextBox10.Text.Trim())));
             }
             if (TextBox9.Text.Trim().Length > 0 && TextBox10.Text.Trim().Length == 0)
             {
@@ -375,9 +375,8 @@ namespace AutoWebSite.Admin
                     }
 
 
-                    // Only comments whose InformationId is in the returned ids are kept. A null
-                    // InformationId is compared as 0.
-                    alerts = alerts.Where(d => arrInt.Contains(d.InformationId ?? 0));
+                    // Only comments on information in the returned channels are kept.
+                    alerts = alerts.Where(d => arrInt.Contains(d.Information.ChannelId ?? 0));
 
                 }
             }
@@ -385,7 +384,7 @@ namespace AutoWebSite.Admin
             {
                 GridView1.PageIndex = page;
             }
-            GridView1.DataSource = alerts;
+            GridView1.DataSource = alerts.ToList();
             GridView1.DataBind();
 
         }
