@@ -76,13 +76,13 @@ namespace AutoWebSite.Admin
             if (DataAccess.SameName(TextBox3.Text.Trim()))
             {
                 // The name is encoded so that quotes in it cannot end the alert's script string.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户名：" + HttpUtility.JavaScriptStringEncode(TextBox3.Text.Trim()) + " 已存在，不能重复注册')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户名：" + HttpUtility.JavaScriptStringEncode(TextBox3.Text.Trim()) + " 已存在，不能重复注册');", true);
             }
             else
             {
                 // Both values are trimmed, the name in the same way as in the SameName check.
                 AutoWebClass.Membership.CreateAdmin(TextBox3.Text.Trim(), TextBox1.Text.Trim());
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('管理员添加成功')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('管理员添加成功');", true);
             }
         }
     }

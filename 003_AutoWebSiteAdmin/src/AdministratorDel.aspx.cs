@@ -109,7 +109,7 @@ namespace AutoWebSite.Admin
             {
                 if (dc.Administrator.Where(a => a.IfMaster == true).Count() <= 1)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('对不起，不能删除唯一的系统管理员！请先添加系统管理员，然后再进行此操作。')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('对不起，不能删除唯一的系统管理员！请先添加系统管理员，然后再进行此操作。');", true);
                     return;
                 }
 

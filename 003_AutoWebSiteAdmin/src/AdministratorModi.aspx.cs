@@ -256,7 +256,7 @@ namespace AutoWebSite.Admin
             // file.
             if (this.FileUpload1.FileName.Length == 0)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择头像文件')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择头像文件');", true);
             }
             else
             {
@@ -272,7 +272,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace AutoWebSite.Admin
                     // last remaining master.
                     if (dc.Administrator.Where(a => a.IfMaster == true).Count() <= 1)
                     {
-                        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('对不起，不能取消唯一的系统管理员！请先添加系统管理员，然后再进行此操作。')", true);
+                        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('对不起，不能取消唯一的系统管理员！请先添加系统管理员，然后再进行此操作。');", true);
                         return;
                     }
                 }
@@ -339,7 +339,7 @@ namespace AutoWebSite.Admin
             }
 
             dc.SaveChanges();
-            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('管理员设置成功')", true);
+            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('管理员设置成功');", true);
         }
     }
 }

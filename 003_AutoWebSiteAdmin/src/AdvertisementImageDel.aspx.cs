@@ -125,7 +125,7 @@ namespace AutoWebSite.Admin
                 AdvertisementImage type = dc.AdvertisementImage.Where(a=>a.Id == id).FirstOrDefault();
                 if (type == null)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementImage.Id=" + id + "不存在')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementImage.Id=" + id + "不存在');", true);
                     return;
                 }
                 //尝试删除物理文件
@@ -147,7 +147,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "');", true);
             }
         }
     }

@@ -62,7 +62,7 @@ namespace AutoWebSite.Admin
         {
             if (FileUpload1.FileName.Length == 0)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件');", true);
             }
             else
             {

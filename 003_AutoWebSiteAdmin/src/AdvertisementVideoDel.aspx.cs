@@ -122,7 +122,7 @@ namespace AutoWebSite.Admin
         AutoWebClass.AdvertisementVideo advertisementVideo = DB.AdvertisementVideo.Where(a => a.Id == id).FirstOrDefault();
         if (advertisementVideo == null)
         {
-          ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementVideo.Id=" + id.ToString() + "不存在')", true);
+          ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementVideo.Id=" + id.ToString() + "不存在');", true);
           return;
         }
         //删除视频文件 >> 开始
@@ -144,7 +144,7 @@ namespace AutoWebSite.Admin
       }
       catch (Exception err)
       {
-        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "')", true);
+        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "');", true);
       }
 
     }

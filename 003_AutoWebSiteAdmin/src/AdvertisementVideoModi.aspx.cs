@@ -96,7 +96,7 @@ namespace AutoWebSite.Admin
             AutoWebClass.AdvertisementVideo av = (from a in dc.AdvertisementVideo where a.Id == id select a).FirstOrDefault();
             if (av == null)
             {
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('AdvertisementVideo.Id=" + id.ToString() + "不存在')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('AdvertisementVideo.Id=" + id.ToString() + "不存在');", true);
             }
             else
             {
@@ -119,7 +119,7 @@ namespace AutoWebSite.Admin
         {
             if (FileUpload1.FileName.Length == 0)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件');", true);
             }
             else
             {

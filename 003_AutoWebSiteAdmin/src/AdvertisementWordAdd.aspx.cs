@@ -34,7 +34,7 @@ namespace AutoWebSite.Admin
         {
             if (TextBox4.Text.Trim().Length > Convert.ToInt32(TextBox3.Text.Trim()))
             {
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('内容长度大于最大字数，请修改后重新提交')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('内容长度大于最大字数，请修改后重新提交');", true);
             }
             else
             {
@@ -42,7 +42,7 @@ namespace AutoWebSite.Admin
                 {
                     if (TextBox5.Text.Trim().Length < 11)
                     {
-                        ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址输入无效')", true);
+                        ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址输入无效');", true);
                         return;
                     }
                     else
@@ -52,7 +52,7 @@ namespace AutoWebSite.Admin
                         }
                         else
                         {
-                            ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址必须以 http:// 或 https:// 开头')", true);
+                            ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址必须以 http:// 或 https:// 开头');", true);
                             return;
                         }
                     }

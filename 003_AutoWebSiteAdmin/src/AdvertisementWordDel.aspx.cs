@@ -123,7 +123,7 @@ namespace AutoWebSite.Admin
         AutoWebClass.AdvertisementWord advertisementWord = DB.AdvertisementWord.Where(a => a.Id == id).FirstOrDefault();
         if (advertisementWord == null)
         {
-          ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementWord.Id=" + id.ToString() + "不存在')", true);
+          ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('AdvertisementWord.Id=" + id.ToString() + "不存在');", true);
           return;
         }
         DB.DeleteObject(advertisementWord);
@@ -132,7 +132,7 @@ namespace AutoWebSite.Admin
       }
       catch (Exception err)
       {
-        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "')", true);
+        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "');", true);
       }
 
     }

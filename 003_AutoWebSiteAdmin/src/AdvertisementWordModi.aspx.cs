@@ -94,7 +94,7 @@ namespace AutoWebSite.Admin
         {
             if (TextBox4.Text.Trim().Length > Convert.ToInt32(TextBox3.Text.Trim()))
             {
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('内容长度大于最大字数，请修改后重新提交')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('内容长度大于最大字数，请修改后重新提交');", true);
 
                 return;
             }
@@ -105,7 +105,7 @@ namespace AutoWebSite.Admin
                 if (TextBox5.Text.Trim().Length < 11)
                 {
 
-                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址输入无效')", true);
+                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址输入无效');", true);
 
                     return;
                 }
@@ -117,7 +117,7 @@ namespace AutoWebSite.Admin
                     }
                     else
                     {
-                        ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址必须以 http:// 或 https:// 开头')", true);
+                        ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('链接网址必须以 http:// 或 https:// 开头');", true);
 
                         return;
                     }
@@ -131,7 +131,7 @@ namespace AutoWebSite.Admin
             AutoWebClass.AdvertisementWord type = dc.AdvertisementWord.Where(a => a.Id == id).FirstOrDefault();
             if (type == null)
             {
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('AdvertisementWord.Id=" + id + "不存在')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('AdvertisementWord.Id=" + id + "不存在');", true);
             }
             else
             {

@@ -171,7 +171,7 @@ namespace AutoWebSite.Admin
             {
                 // The message is JavaScript-encoded so that quotes or line breaks in it cannot end
                 // the alert string early.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
     }

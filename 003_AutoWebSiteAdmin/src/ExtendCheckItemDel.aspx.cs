@@ -147,7 +147,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception exx)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(exx.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(exx.Message) + "');", true);
             }
         }
     }

@@ -146,7 +146,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception err)
             {
-                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "')", true);
+                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "');", true);
             }
         }
     }

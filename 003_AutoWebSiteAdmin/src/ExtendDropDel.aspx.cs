@@ -221,7 +221,7 @@ namespace AutoWebSite.Admin
             {
                 // Shows the exception text in an alert after the postback; since SaveChanges
                 // either was not reached or threw, no deletion is written.
-                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message.ToString() + "')", true);
+                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message.ToString() + "');", true);
             }
         }
     }

@@ -151,7 +151,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "');", true);
             }
         }
     }

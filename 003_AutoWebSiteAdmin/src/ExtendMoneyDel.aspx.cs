@@ -159,7 +159,7 @@ namespace AutoWebSite.Admin
             catch (Exception ex)
             {
                 // The encoded message cannot close the alert string.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
     }

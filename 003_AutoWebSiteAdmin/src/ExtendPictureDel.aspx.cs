@@ -176,7 +176,7 @@ namespace AutoWebSite.Admin
             {
                 // Encoding stops quotes or line breaks in the message from breaking the alert
                 // string.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
     }

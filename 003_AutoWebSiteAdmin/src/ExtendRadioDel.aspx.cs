@@ -181,7 +181,7 @@ namespace AutoWebSite.Admin
             {
                 // JavaScriptStringEncode escapes quotes and line breaks so the message stays
                 // inside the alert string.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
     }

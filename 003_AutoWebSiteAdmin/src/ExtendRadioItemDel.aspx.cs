@@ -169,7 +169,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt0", "alert('" + ex.Message + "')", true);
+                ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt0", "alert('" + ex.Message + "');", true);
             }
         }
     }

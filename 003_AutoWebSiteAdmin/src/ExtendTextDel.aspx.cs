@@ -60,7 +60,7 @@ namespace AutoWebSite.Admin
             // alert registered for start-up.
             if (this.id == 0)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('Id不能为0')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('Id不能为0');", true);
             }
             else
             {
@@ -159,7 +159,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + ex.Message + "');", true);
             }
         }
     }

@@ -160,7 +160,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
 }

@@ -202,7 +202,7 @@ namespace AutoWebSite.Admin
             {
                 // Nothing is committed unless SaveChanges succeeds, so on any error the alert
                 // shows and the data stays unchanged.
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
             }
         }
 

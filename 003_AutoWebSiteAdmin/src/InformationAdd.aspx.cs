@@ -319,7 +319,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             //存储图片地址到相应的文本框
@@ -351,7 +351,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
         }
@@ -548,7 +548,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             //存储文件地址到相应的文本框
@@ -578,7 +578,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
         }
@@ -871,7 +871,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     // Ends the save with only the alert; info was never added to dc.
                     return;
                 }
@@ -891,7 +891,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
                 Relation_Information_ExtendMoneyValue couv = new Relation_Information_ExtendMoneyValue();
@@ -911,7 +911,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
                 Relation_Information_ExtendDateValue couv = new Relation_Information_ExtendDateValue();
@@ -930,7 +930,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
                 Relation_Information_ExtendPictureValue couv = new Relation_Information_ExtendPictureValue();
@@ -949,7 +949,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
                 Relation_Information_ExtendAttachmentValue couv = new Relation_Information_ExtendAttachmentValue();
@@ -975,7 +975,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
             }
@@ -1000,7 +1000,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
             }
@@ -1023,7 +1023,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
             }
@@ -1046,7 +1046,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                     return;
                 }
             }
@@ -1064,7 +1064,7 @@ namespace AutoWebSite.Admin
                 dc.SaveChanges();
             }
             //输出 
-            ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('信息发布成功')", true);
+            ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('信息发布成功');", true);
             // Reloads the empty form for the same channel.
             Response.Write("<SCRIPT language=JavaScript>window.location.replace('InformationAdd.aspx?ChannelId=" + channelId.ToString() + "');</SCRIPT>");
         }
@@ -1105,7 +1105,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                 }
             }
             return extendTextValue;
@@ -1140,7 +1140,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception exc)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + exc.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + exc.Message + "');", true);
                 }
             }
             return extendTextareaValue;

@@ -499,7 +499,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             //回填图片地址
@@ -532,7 +532,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
         }
@@ -719,7 +719,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             //回填附件地址
@@ -752,7 +752,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
         }
@@ -1427,7 +1427,7 @@ namespace AutoWebSite.Admin
 
             dc.SaveChanges();
 
-            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('信息修改成功')", true);
+            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('信息修改成功');", true);
 
             Response.Write("<SCRIPT language=JavaScript>window.location.replace('InformationList.aspx?Page=" + page.ToString() + "');</SCRIPT>");
         }
@@ -1470,7 +1470,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             return value;
@@ -1510,7 +1510,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
                 }
             }
             return value;

@@ -90,7 +90,7 @@ namespace AutoWebSite.Admin
                                 xx.Xuhao = xx.Id;
                                 dc.SaveChanges();
                             }
-                            System.Web.UI.ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('信息回复发布成功')", true);
+                            System.Web.UI.ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('信息回复发布成功');", true);
                             Response.Write("<SCRIPT language=JavaScript>window.location.replace('InformationReAdd.aspx');</SCRIPT>");
                         }
                     }

@@ -29,7 +29,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception ex)
             {
-                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                System.Web.UI.ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
             }
             try
             {

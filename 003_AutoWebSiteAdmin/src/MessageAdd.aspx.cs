@@ -76,7 +76,7 @@ namespace AutoWebSite.Admin
                             m.Contents = TextBox2.Text;
                             dc.AddToMessage(m);
                             dc.SaveChanges();
-                            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户消息发布成功')", true);
+                            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户消息发布成功');", true);
                             Response.Write("<SCRIPT language=JavaScript>window.location.replace('MessageAdd.aspx');</SCRIPT>");
                         }
                     }

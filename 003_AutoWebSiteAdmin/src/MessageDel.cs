@@ -111,7 +111,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception f)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + f.Message + "')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + f.Message + "');", true);
             }
         }
     }

@@ -73,7 +73,7 @@ namespace AutoWebSite.Admin
             if (dc.Role.Where(r => r.Title == TextBox3.Text.Trim()).FirstOrDefault() != null)
             {
                 //存在提示
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('角色：" + HttpUtility.JavaScriptStringEncode(TextBox3.Text.Trim()) + " 已存在，不能重复添加')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('角色：" + HttpUtility.JavaScriptStringEncode(TextBox3.Text.Trim()) + " 已存在，不能重复添加');", true);
             }
             else
             {

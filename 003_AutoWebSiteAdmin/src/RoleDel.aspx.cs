@@ -119,7 +119,7 @@ namespace AutoWebSite.Admin
                 Role r = aw.Role.Where(a => a.Id == this.id).FirstOrDefault();
                 if (r == null)
                 {
-                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('Id不存在')", true);
+                    ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt1", "alert('Id不存在');", true);
                     return;
                 }
 
@@ -185,7 +185,7 @@ namespace AutoWebSite.Admin
             }
             catch (Exception err)
             {
-                ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt0", "alert('" + err.Message + "')", true);
+                ScriptManager.RegisterStartupScript(this.Button1, this.Button1.GetType(), "Alt0", "alert('" + err.Message + "');", true);
             }
         }
     }

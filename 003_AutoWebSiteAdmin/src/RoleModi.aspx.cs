@@ -120,7 +120,7 @@ namespace AutoWebSite.Admin
             Role role = dc.Role.Where(r => r.Id == id).FirstOrDefault();
             if (role == null)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('Id不存在')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('Id不存在');", true);
             }
             else
             {

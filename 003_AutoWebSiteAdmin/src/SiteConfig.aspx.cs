@@ -113,7 +113,7 @@ namespace AutoWebSite.Admin
         {
             if (FileUpload1.FileName.Length == 0)
             {
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('请选择水印文件')", true);                
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('请选择水印文件');", true);                
             }
             else
             {
@@ -123,7 +123,7 @@ namespace AutoWebSite.Admin
                 }
                 catch (Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "')", true);                  
+                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "');", true);                  
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace AutoWebSite.Admin
             if (RadioButton2.Checked == true)
                 conf.Station = false;
             AutoWebDB.SaveChanges();
-            ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('操作成功!')", true);
+            ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('操作成功!');", true);
         }
     }
 }

@@ -49,12 +49,12 @@ namespace AutoWebSite.Admin
         {
             if (DataAccess.SameName(TextBox3.Text.Trim()))
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户名：" + TextBox3.Text.Trim() + " 已存在，不能重复注册')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('用户名：" + TextBox3.Text.Trim() + " 已存在，不能重复注册');", true);
             }
             else
             {
                 AutoWebClass.Membership.CreateUsers(TextBox3.Text.Trim(), TextBox1.Text.Trim());
-                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('会员添加成功')", true);
+                ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('会员添加成功');", true);
             }
         }
     }

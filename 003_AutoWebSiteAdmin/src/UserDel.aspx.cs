@@ -183,7 +183,7 @@ namespace AutoWebSite.Admin
       }
       catch (Exception err)
       {
-        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "')", true);
+        ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt0", "alert('" + err.Message + "');", true);
       }
 
     }

@@ -212,7 +212,7 @@ namespace AutoWebSite.Admin
         {
             if(FileUpload1.FileName.Length == 0)
             {
-                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件')", true);
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('请选择上传文件');", true);
             }
             else
             {
@@ -231,7 +231,7 @@ namespace AutoWebSite.Admin
                 }
                 catch(Exception ex)
                 {
-                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "')", true);
+                    ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
 
                 }
             }
@@ -428,7 +428,7 @@ namespace AutoWebSite.Admin
 
             dc.SaveChanges();
             
-            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('会员设置成功')", true);
+            ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('会员设置成功');", true);
 
         }
 

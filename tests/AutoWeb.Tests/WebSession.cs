@@ -65,10 +65,10 @@ namespace AutoWeb.Tests
             return Send("POST", url, fields, files, follow);
         }
 
-        /// <summary>The texts of the alert(...) calls the page writes.</summary>
+        /// <summary>The texts of the alert(...); statements the page writes (a missing ';' runs into the next script).</summary>
         public List<string> Alerts
         {
-            get { return Regex.Matches(Html, @"alert\('((?:[^'\\]|\\.)*)'\)").Cast<Match>().Select(m => Regex.Unescape(m.Groups[1].Value)).ToList(); }
+            get { return Regex.Matches(Html, @"alert\('((?:[^'\\]|\\.)*)'\);").Cast<Match>().Select(m => Regex.Unescape(m.Groups[1].Value)).ToList(); }
         }
 
         /// <summary>The value of the input, textarea or selected option with the given name.</summary>
