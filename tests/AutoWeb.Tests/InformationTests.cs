@@ -77,7 +77,7 @@ namespace AutoWeb.Tests
 
             web.Post("Button1", new Dictionary<string, string>
             {
-                { "TextBox1", title }, { "content1", "正文" },
+                { "TextBox1", title }, { "content1", "<p>正文</p>" },
                 { "ExtendText_" + channel.TextId, "张三" }, { channel.RadioId.ToString(), channel.Radio(channel.HighId) },
             });
             return (int)Db.Scalar("select \"Id\" from \"Information\" where \"Title\"=@p0", title);
@@ -119,7 +119,7 @@ namespace AutoWeb.Tests
             int id = Publish(web, channel, title);
 
             Assert.Contains("信息发布成功", web.Alerts);
-            Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"ChannelId\"=@p1 and \"Checked\" and not \"Locked\" and \"Click\"=0 and \"Xuhao\"=\"Id\" and \"Contents\"='正文'", id, channel.Id));
+            Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"ChannelId\"=@p1 and \"Checked\" and not \"Locked\" and \"Click\"=0 and \"Xuhao\"=\"Id\" and \"Contents\"='<p>正文</p>'", id, channel.Id));
             Assert.Equal("张三", Value("ExtendTextValue", id));
             Assert.Equal(channel.HighId, (int)Db.Scalar("select v.\"ExtendRadioItemId\" from \"ExtendRadioValue\" v join \"Relation_Information_ExtendRadioValue\" r on r.\"ExtendRadioValueId\"=v.\"Id\" where r.\"InformationId\"=@p0", id));
 
@@ -187,6 +187,7 @@ namespace AutoWeb.Tests
             Assert.Contains("/Admin/InformationModi.aspx?Id=" + id + "&Page=0", web.Url);
             Assert.Equal(title, web.Field("TextBox1"));
             Assert.Equal("张三", web.Field("ExtendText_" + channel.TextId));
+            Assert.Equal("<p>正文</p>", web.Field("content1"));
             Assert.Equal(channel.Radio(channel.HighId), web.Field(channel.RadioId.ToString()));
 
             string changed = LibraryDataTests.NewName("改");
@@ -197,7 +198,7 @@ namespace AutoWeb.Tests
             });
 
             Assert.Contains("信息修改成功", web.Alerts);
-            Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"Title\"=@p1 and \"Click\"=7 and \"Locked\"", id, changed));
+            Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"Title\"=@p1 and \"Click\"=7 and \"Locked\" and \"Contents\"='<p>正文</p>'", id, changed));
             Assert.Equal("李四", Value("ExtendTextValue", id));
             Assert.Equal(channel.LowId, (int)Db.Scalar("select v.\"ExtendRadioItemId\" from \"ExtendRadioValue\" v join \"Relation_Information_ExtendRadioValue\" r on r.\"ExtendRadioValueId\"=v.\"Id\" where r.\"InformationId\"=@p0", id));
         }
