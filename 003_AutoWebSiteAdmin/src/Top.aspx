@@ -3,6 +3,11 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title>网站管理</title>
+    <style type="text/css">
+        .Top_function_UL li { float: left; list-style: none; }
+        .Top_function_UL a { display: block; width: 70px; height: 60px; line-height: 60px; text-align: center; border: 1px solid #999; }
+        .Top_function_UL a:after { content: attr(title); }
+    </style>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -29,6 +29,9 @@ namespace AutoWeb.Tests
             Assert.Contains("欢迎您: admin", web.Html);
             Assert.Contains("超级管理员", web.Html);
             Assert.Contains("信息数:" + total, web.Html);
+            // The three function buttons are empty links: the page's own style shows their titles.
+            Assert.Contains("title=\"信息发布\" class=\"Top_function_UL_N01\"", web.Html);
+            Assert.Contains(".Top_function_UL a:after { content: attr(title); }", web.Html);
         }
 
         [Fact]
