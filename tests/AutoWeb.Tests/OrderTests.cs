@@ -68,5 +68,28 @@ namespace AutoWeb.Tests
             web.Get("/Admin/OrderTotalModi.aspx?Id=99999999");
             Assert.Equal(new[] { "Order.Id=99999999不存在" }, web.Alerts);
         }
+
+        [Fact]
+        public void OrderIsEditedAndItsTotalSetOnTheWay()
+        {
+            int id = NewOrder(LibraryDataTests.NewName("order"), 10, false, false, DateTime.Now);
+            Db.Scalar("insert into \"OrderDetail\" (\"OrderId\",\"Price\",\"Quantity\") values (@p0,3,2)", id);
+
+            WebSession web = WebSession.LogIn();
+            web.Get("/Admin/OrderModi.aspx?Id=" + id + "&Page=2");
+            Assert.Contains("<span id=\"Label2\">10.00 <a href=\"OrderTotalModi.aspx?Id=" + id + "&Page=2\"", web.Html);
+            web.Get("OrderTotalModi.aspx?Id=" + id + "&Page=2");
+            web.Post("Button1");
+            Assert.EndsWith("/Admin/OrderModi.aspx?Id=" + id + "&Page=2", web.Url);
+            Assert.Contains("<span id=\"Label2\">6.00</span>", web.Html);
+
+            string address = LibraryDataTests.NewName("地址");
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox2", address }, { "Payed", "RadioButton2" } }, follow: false);
+            Assert.EndsWith("/Admin/OrderList.aspx?Page=2", web.Redirect);
+            Assert.Equal(1L, Db.Count("select count(*) from \"Order\" where \"Id\"=@p0 and \"Address\"=@p1 and \"Payed\" and not \"Sended\" and \"Money\"=6", id, address));
+
+            web.Get("/Admin/OrderModi.aspx?Id=99999999");
+            Assert.Equal(new[] { "Order.Id=99999999不存在" }, web.Alerts);
+        }
     }
 }
