@@ -83,5 +83,25 @@ namespace AutoWeb.Tests
             Assert.Contains("用户ID只能输入数字", web.Html);
             Assert.Equal(0, Db.Count("select count(*) from \"Message\" where \"Contents\"=@p0", contents));
         }
+
+        [Fact]
+        public void MessageIsEditedFromTheList()
+        {
+            string contents = LibraryDataTests.NewName("message"), changed = LibraryDataTests.NewName("改");
+            int id = Convert.ToInt32(Db.Scalar("insert into \"Message\" (\"Contents\",\"SendTime\") values (@p0,now()) returning \"Id\"", contents));
+
+            WebSession web = WebSession.LogIn();
+            web.Get("/Admin/MessageList.aspx");
+            web.Post(RowButton(web, contents, "修改"));
+            Assert.Contains("/Admin/MessageModi.aspx?Id=" + id + "&Page=0", web.Url);
+            Assert.Equal(contents, web.Field("TextBox1"));
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", changed }, { "Checked", "RadioButton2" }, { "Locked", "RadioButton4" } });
+            Assert.Contains("/Admin/MessageList.aspx?Page=0", web.Url);
+            Assert.Contains(changed, web.Html);
+            Assert.Equal(1L, Db.Count("select count(*) from \"Message\" where \"Id\"=@p0 and \"Contents\"=@p1 and \"Checked\" and \"Locked\"", id, changed));
+
+            web.Get("/Admin/MessageModi.aspx?Id=99999999");
+            Assert.Equal(new[] { "Message.Id=99999999不存在" }, web.Alerts);
+        }
     }
 }
