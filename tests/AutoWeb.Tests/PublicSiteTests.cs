@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.SessionState;
 using AutoWebClass;
@@ -58,6 +59,18 @@ namespace AutoWeb.Tests
             ExtendIntValue age = info.Relation_Information_ExtendIntValue.Single().ExtendIntValue;
             Assert.Equal(30, age.Value);
             Assert.Equal(1, age.ExtendIntId);
+        }
+
+        [Fact]
+        public void DemoFormSavesWithNoSexChosen()
+        {
+            string title = LibraryDataTests.NewName("form");
+            WebSession web = new WebSession(WebSession.Public);
+            web.Get("/WebForm2.aspx");
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", title }, { "TextBox2", "30" } });
+            Assert.Equal(HttpStatusCode.OK, web.Status);
+            Information info = LibraryDataTests.Context().Information.First(i => i.Title == title);
+            Assert.Null(info.Relation_Information_ExtendRadioValue.Single().ExtendRadioValue.ExtendRadioItemId);
         }
 
         /// <summary>A request of the public site, with a session, as the member calls see it.</summary>
