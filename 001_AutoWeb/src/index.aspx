@@ -6,6 +6,7 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title>首页</title>
+    <link href="/Scripts/nivo-slider.css" rel="stylesheet" type="text/css" />
 </head>
 <body>
     <form id="form1" runat="server">
@@ -18,5 +19,10 @@
         <asp:TextBox ID="TextBox1" runat="server"></asp:TextBox>
     </div>
     </form>
+    <script type="text/javascript" src="/Scripts/jquery.min.js"></script>
+    <script type="text/javascript" src="/Scripts/jquery.nivo.slider.pack.js"></script>
+    <script type="text/javascript">
+        $(window).on('load', function () { $('#slider').nivoSlider(); });
+    </script>
 </body>
 </html>

@@ -177,7 +177,7 @@ namespace AutoWeb.Tests
             web.Post(null, new Dictionary<string, string> { { "__EVENTTARGET", row.Groups[1].Value }, { "__EVENTARGUMENT", "" } });
         }
 
-        private static Dictionary<string, string> Picture()
+        internal static Dictionary<string, string> Picture()
         {
             string path = Path.Combine(Path.GetTempPath(), "autoweb-ad.png");
             using (Bitmap bitmap = new Bitmap(40, 30)) bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);

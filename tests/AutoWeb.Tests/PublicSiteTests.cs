@@ -26,8 +26,12 @@ namespace AutoWeb.Tests
         public void HomePageShowsTheWrapperAdsAndTheNavigation()
         {
             string title = LibraryDataTests.NewName("ad");
+            WebSession admin = WebSession.LogIn();
+            admin.Get("/Admin/AdvertisementImageAdd.aspx");
+            admin.Post("Button3", new Dictionary<string, string> { { "TextBox1", title }, { "TextBox2", "wrapper" }, { "TextBox3", "20" }, { "TextBox6", "15" }, { "TextBox5", "http://127.0.0.1/" + title } }, AdvertisementTests.Picture());
+            admin.Post("Button1");
+            string src = (string)Db.Scalar("select \"Src\" from \"AdvertisementImage\" where \"Title\"=@p0", title);
             AutoWebSiteEntities dc = LibraryDataTests.Context();
-            dc.AddToAdvertisementImage(new AdvertisementImage { Title = title, Groupby = "wrapper", Src = "/UploadFile/" + title + ".jpg", Url = "http://127.0.0.1/" + title });
             dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "wrapper", Contents = "word " + title, Url = "http://127.0.0.1/w" });
             dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "other", Contents = "other " + title, Url = "http://127.0.0.1/o" });
             dc.AddToChannel(new Channel { Title = "site " + title, ChannelType = 0 });
@@ -36,11 +40,17 @@ namespace AutoWeb.Tests
 
             WebSession web = new WebSession(WebSession.Public);
             web.Get("/index.aspx");
-            Assert.Contains("<img src=\"/UploadFile/" + title + ".jpg\" />", web.Html);
+            Assert.Contains("<img src=\"" + src + "\" />", web.Html);
             Assert.Contains("word " + title + "</a>", web.Html);
             Assert.DoesNotContain("other " + title, web.Html);
             Assert.Contains("<li>site " + title + "</li>", web.Html);
             Assert.DoesNotContain("board " + title, web.Html);
+            Assert.Contains("$('#slider').nivoSlider();", web.Html);
+            foreach (string file in new[] { src, "/Scripts/jquery.min.js", "/Scripts/jquery.nivo.slider.pack.js", "/Scripts/nivo-slider.css" })
+            {
+                web.Get(file);
+                Assert.Equal(HttpStatusCode.OK, web.Status);
+            }
         }
 
         [Fact]
