@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.SessionState;
 using AutoWebClass;
@@ -25,8 +26,12 @@ namespace AutoWeb.Tests
         public void HomePageShowsTheWrapperAdsAndTheNavigation()
         {
             string title = LibraryDataTests.NewName("ad");
+            WebSession admin = WebSession.LogIn();
+            admin.Get("/Admin/AdvertisementImageAdd.aspx");
+            admin.Post("Button3", new Dictionary<string, string> { { "TextBox1", title }, { "TextBox2", "wrapper" }, { "TextBox3", "20" }, { "TextBox6", "15" }, { "TextBox5", "http://127.0.0.1/" + title } }, AdvertisementTests.Picture());
+            admin.Post("Button1");
+            string src = (string)Db.Scalar("select \"Src\" from \"AdvertisementImage\" where \"Title\"=@p0", title);
             AutoWebSiteEntities dc = LibraryDataTests.Context();
-            dc.AddToAdvertisementImage(new AdvertisementImage { Title = title, Groupby = "wrapper", Src = "/UploadFile/" + title + ".jpg", Url = "http://127.0.0.1/" + title });
             dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "wrapper", Contents = "word " + title, Url = "http://127.0.0.1/w" });
             dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "other", Contents = "other " + title, Url = "http://127.0.0.1/o" });
             dc.AddToChannel(new Channel { Title = "site " + title, ChannelType = 0 });
@@ -35,11 +40,17 @@ namespace AutoWeb.Tests
 
             WebSession web = new WebSession(WebSession.Public);
             web.Get("/index.aspx");
-            Assert.Contains("<img src=\"/UploadFile/" + title + ".jpg\" />", web.Html);
+            Assert.Contains("<img src=\"" + src + "\" />", web.Html);
             Assert.Contains("word " + title + "</a>", web.Html);
             Assert.DoesNotContain("other " + title, web.Html);
             Assert.Contains("<li>site " + title + "</li>", web.Html);
             Assert.DoesNotContain("board " + title, web.Html);
+            Assert.Contains("$('#slider').nivoSlider();", web.Html);
+            foreach (string file in new[] { src, "/Scripts/jquery.min.js", "/Scripts/jquery.nivo.slider.pack.js", "/Scripts/nivo-slider.css" })
+            {
+                web.Get(file);
+                Assert.Equal(HttpStatusCode.OK, web.Status);
+            }
         }
 
         [Fact]
@@ -58,6 +69,18 @@ namespace AutoWeb.Tests
             ExtendIntValue age = info.Relation_Information_ExtendIntValue.Single().ExtendIntValue;
             Assert.Equal(30, age.Value);
             Assert.Equal(1, age.ExtendIntId);
+        }
+
+        [Fact]
+        public void DemoFormSavesWithNoSexChosen()
+        {
+            string title = LibraryDataTests.NewName("form");
+            WebSession web = new WebSession(WebSession.Public);
+            web.Get("/WebForm2.aspx");
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", title }, { "TextBox2", "30" } });
+            Assert.Equal(HttpStatusCode.OK, web.Status);
+            Information info = LibraryDataTests.Context().Information.First(i => i.Title == title);
+            Assert.Null(info.Relation_Information_ExtendRadioValue.Single().ExtendRadioValue.ExtendRadioItemId);
         }
 
         /// <summary>A request of the public site, with a session, as the member calls see it.</summary>
