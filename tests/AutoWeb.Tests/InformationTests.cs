@@ -323,5 +323,33 @@ namespace AutoWeb.Tests
             web.Get("/Admin/InformationReList.aspx");
             Assert.Contains(reply.Contents, web.Html);
         }
+
+        [Fact]
+        public void ReplyIsDeletedFromTheList()
+        {
+            AutoWebSiteEntities dc = LibraryDataTests.Context();
+            Information information = new Information { Title = LibraryDataTests.NewName("信息"), ChannelId = new TestChannel().Id, AddTime = DateTime.Now };
+            dc.AddToInformation(information);
+            dc.SaveChanges();
+            // The highest 序号 puts the reply at the top of the first list page.
+            InformationRe reply = new InformationRe { InformationId = information.Id, Contents = LibraryDataTests.NewName("回复"), AddTime = DateTime.Now, Xuhao = int.MaxValue };
+            dc.AddToInformationRe(reply);
+            dc.SaveChanges();
+            WebSession web = WebSession.LogIn();
+
+            web.Get("/Admin/InformationReList.aspx");
+            ClickInRow(web, reply.Contents, "LinkButton2");
+            Assert.Contains("/Admin/InformationReDel.aspx?Id=" + reply.Id + "&Page=0", web.Url);
+            Assert.Contains(information.Title, web.Html);
+            web.Post("Button1");
+
+            Assert.Contains("/Admin/InformationReList.aspx?Page=0", web.Url);
+            Assert.DoesNotContain(reply.Contents, web.Html);
+            Assert.Equal(0L, Db.Count("select count(*) from \"InformationRe\" where \"Id\"=@p0", reply.Id));
+            web.Get("/Admin/InformationReDel.aspx?Id=x1");
+            Assert.Equal(new[] { "Id只能为数字" }, web.Alerts);
+            web.Get("/Admin/InformationReDel.aspx?Id=" + reply.Id);
+            Assert.Equal(new[] { "InformationRe.Id=" + reply.Id + "不存在" }, web.Alerts);
+        }
     }
 }

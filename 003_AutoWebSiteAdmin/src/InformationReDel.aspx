@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InformationReDel.aspx.cs" Inherits="AutoWebSite.Admin.InformationReDel" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title>删除信息回复</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <div>
+        <asp:Label ID="Label1" runat="server"></asp:Label>
+        <br />
+        <asp:Button ID="Button1" runat="server" Text="删除" OnClick="Button1_Click" />
+        <asp:Button ID="Button2" runat="server" Text="返回" OnClick="Button2_Click" />
+    </div>
+    </form>
+</body>
+</html>
