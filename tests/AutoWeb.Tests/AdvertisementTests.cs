@@ -208,5 +208,33 @@ namespace AutoWeb.Tests
             using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 return reader.ReadToEnd();
         }
+
+        [Fact]
+        public void ImageAdvertisementIsModifiedWithANewPicture()
+        {
+            string group = LibraryDataTests.NewName("g"), title = LibraryDataTests.NewName("i");
+            WebSession web = WebSession.LogIn();
+            web.Get("/Admin/AdvertisementImageAdd.aspx");
+            web.Post("Button3", new Dictionary<string, string> { { "TextBox1", title }, { "TextBox2", group }, { "TextBox3", "20" }, { "TextBox6", "15" } }, Picture());
+            web.Post("Button1");
+            int id = (int)Db.Scalar("select \"Id\" from \"AdvertisementImage\" where \"Title\"=@p0", title);
+
+            Search(web, group, "/Admin/AdvertisementImageList.aspx");
+            Click(web, title, "LinkButton1");
+            Assert.Contains("/Admin/AdvertisementImageModi.aspx?Id=" + id + "&Page=0", web.Url);
+            Assert.Equal(title, web.Field("TextBox1"));
+            web.Post("Button3", new Dictionary<string, string> { { "TextBox3", "30" }, { "TextBox6", "25" } }, Picture());
+            string src = web.Field("TextBox4");
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", title + "b" }, { "TextBox7", "4" }, { "TextBox5", "https://example.com/" } });
+
+            Assert.Contains("/Admin/AdvertisementImageList.aspx?Page=0", web.Url);
+            Assert.Equal(1L, Db.Count("select count(*) from \"AdvertisementImage\" where \"Id\"=@p0 and \"Title\"=@p1 and \"Src\"=@p2 and \"Url\"='https://example.com/' and \"Width\"=30 and \"Height\"=25 and \"Xuhao\"=4", id, title + "b", src));
+            using (Image thumbnail = Image.FromStream(new MemoryStream(new WebClient().DownloadData(WebSession.Admin + src))))
+                Assert.Equal(new Size(30, 25), thumbnail.Size);
+            web.Get("/Admin/AdvertisementImageModi.aspx?Id=x");
+            Assert.Equal(new[] { "Id只能为数字" }, web.Alerts);
+            web.Get("/Admin/AdvertisementImageModi.aspx?Id=999999999");
+            Assert.Equal(new[] { "AdvertisementImage.Id=999999999不存在" }, web.Alerts);
+        }
     }
 }
