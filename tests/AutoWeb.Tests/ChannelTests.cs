@@ -278,5 +278,23 @@ namespace AutoWeb.Tests
         {
             Assert.EndsWith("/Admin/" + page, web.Url);
         }
+
+        [Fact]
+        public void ChannelIntroIsSetFromChannelSelect()
+        {
+            string channel = LibraryDataTests.NewName("频道");
+            int channelId = AddChannel(channel);
+            web.Get("/Admin/ChannelSelect.aspx");
+            web.Get(Link("ChannelContent.aspx?Id=" + channelId));
+            Assert.Contains(channel, web.Html);
+            web.Post("Button1", new Dictionary<string, string> { { "content1", "<p>简介</p>" } });
+            AssertAt("ChannelSelect.aspx");
+            Assert.Equal("<p>简介</p>", Db.Scalar("select \"Contents\" from \"Channel\" where \"Id\" = @p0", channelId));
+
+            web.Get("ChannelContent.aspx?Id=1a");
+            Assert.Equal(new[] { "Id只能为数字" }, web.Alerts);
+            web.Get("ChannelContent.aspx?Id=999999999");
+            Assert.Equal(new[] { "Id=999999999不存在" }, web.Alerts);
+        }
     }
 }
