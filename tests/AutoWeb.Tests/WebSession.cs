@@ -6,6 +6,10 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
+// The test classes share one database and one site: its Config row (which SiteConfigTests
+// changes) and the upload folder, where names made from the time can meet. So they run one by one.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AutoWeb.Tests
 {
     /// <summary>
