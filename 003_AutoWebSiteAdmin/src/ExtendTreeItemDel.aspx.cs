@@ -146,7 +146,7 @@ namespace AutoWebSite.Admin
         protected void Button1_Click(object sender, EventArgs e)
         {
             // getExtendTreeList walks depth-first from id. It adds every existing node and
-            // descendant to ExtendTreeItemList, and only the first value of each node to
+            // descendant to ExtendTreeItemList, and every value of each node to
             // ExtendTreeValueList.
             try
             {
@@ -185,8 +185,6 @@ namespace AutoWebSite.Admin
                     {
                         t[k] = Convert.ToInt32(ExtendTreeItemList[k]);
                     }
-                    // Nodes are matched by Id only. A value attached to one of them beyond its
-                    // first is never collected above.
                     var TreeItemTemp = dc.ExtendTreeItem.Where(r => t.Contains(r.Id));//查询节点
                     foreach (ExtendTreeItem tem in TreeItemTemp)
                     {
@@ -221,7 +219,10 @@ namespace AutoWebSite.Admin
                 if (dc.ExtendTreeItem.Where(t => t.Id == itemId).First().ExtendTreeValue.Count > 0)
                 {
                     //添加节点取值
-                    ExtendTreeValueList.Add(dc.ExtendTreeItem.Where(t => t.Id == itemId).First().ExtendTreeValue.First().Id);
+                    foreach (ExtendTreeValue value in dc.ExtendTreeItem.Where(t => t.Id == itemId).First().ExtendTreeValue)
+                    {
+                        ExtendTreeValueList.Add(value.Id);
+                    }
                 }
                 //是否有子节点
                 if (dc.ExtendTreeItem.Where(t => t.ParentId == itemId).Count() > 0)

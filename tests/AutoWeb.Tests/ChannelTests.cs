@@ -174,6 +174,46 @@ namespace AutoWeb.Tests
         }
 
         [Fact]
+        public void DeletingUsedItemsAndNodesTakesTheirValuesWithThem()
+        {
+            int channelId = AddChannel(LibraryDataTests.NewName("频道"));
+            int textId = AddField(channelId, "Text", LibraryDataTests.NewName("作者"));
+            int[] informations = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                informations[i] = Convert.ToInt32(Db.Scalar("insert into \"Information\" (\"ChannelId\", \"Title\", \"AddTime\") values (@p0, 'info', now()) returning \"Id\"", channelId));
+                Use(informations[i], "Text", textId, "Value", "作者" + i);
+            }
+            foreach (string kind in new[] { "Radio", "Check", "Drop", "Tree" })
+            {
+                int fieldId = AddField(channelId, kind, LibraryDataTests.NewName(kind));
+                web.Get(Link(kind == "Tree" ? "ExtendTreeItemAdd.aspx?ExtendId=" + fieldId : "Extend" + kind + "ItemAdd.aspx?ChannelId=" + channelId + "&Id=" + fieldId));
+                web.Post("Button1", new Dictionary<string, string> { { "TextBox1", "红" } });
+                int itemId = Convert.ToInt32(Db.Scalar("select \"Id\" from \"Extend" + kind + "Item\" where \"Extend" + kind + "Id\" = @p0", fieldId));
+                foreach (int informationId in informations) Use(informationId, kind, fieldId, "Extend" + kind + "ItemId", itemId);
+
+                web.Get(Link(kind == "Tree" ? "ExtendTreeItemDel.aspx?ExtendId=" + fieldId + "&Id=" + itemId : "Extend" + kind + "ItemDel.aspx?ExtendId=" + fieldId + "&ItemId=" + itemId));
+                web.Post("Button1");
+                AssertAt("ChannelSet.aspx?Id=" + channelId);
+                Assert.Equal(0, Db.Count("select count(*) from \"Extend" + kind + "Value\" where \"Extend" + kind + "Id\" = @p0", fieldId));
+                Assert.Equal(0, Db.Count("select count(*) from \"Relation_Information_Extend" + kind + "Value\" where \"InformationId\" in (@p0, @p1)", informations[0], informations[1]));
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                web.Get("/Admin/InformationModi.aspx?Id=" + informations[i]);
+                Assert.Equal(HttpStatusCode.OK, web.Status);
+                Assert.Equal("作者" + i, web.Field("ExtendText_" + textId));
+            }
+        }
+
+        /// <summary>Gives the information a value of the field, linked to it the way InformationAdd links it.</summary>
+        private static void Use(int informationId, string kind, int fieldId, string column, object value)
+        {
+            Db.Scalar("with v as (insert into \"Extend" + kind + "Value\" (\"Extend" + kind + "Id\", \"" + column + "\") values (@p1, @p2) returning \"Id\") " +
+                "insert into \"Relation_Information_Extend" + kind + "Value\" (\"InformationId\", \"Extend" + kind + "ValueId\") select @p0, \"Id\" from v", informationId, fieldId, value);
+        }
+
+        [Fact]
         public void DeletingAChannelRemovesItsSubChannelsTheirInformationAndFields()
         {
             string top = LibraryDataTests.NewName("频道"), sub = LibraryDataTests.NewName("子频道");
