@@ -18,6 +18,7 @@ namespace AutoWeb
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (IsPostBack) return;
             var q = dc.Channel.Where(c => c.Id == 10).FirstOrDefault();
 
             foreach (var re in q.Relation_Channel_ExtendDrop)
