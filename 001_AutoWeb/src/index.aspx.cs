@@ -47,7 +47,7 @@ namespace AutoWeb
 
             sb.Append(@"<div id=""slider"" class=""nivoSlider"">");
 
-            foreach (var v in dc.AdvertisementImage.Where(a=>a.Groupby=="wrapper").OrderByDescending(a=>a.Xuhao).OrderByDescending(a=>a.Id))
+            foreach (var v in dc.AdvertisementImage.Where(a=>a.Groupby=="wrapper").OrderByDescending(a=>a.Xuhao).ThenByDescending(a=>a.Id))
             {
                 sb.Append(@"<a href="""+v.Url+@""" target=""_blank""><img src="""+v.Src+@""" /></a>");
             }
@@ -56,7 +56,7 @@ namespace AutoWeb
 
             sb.Append(@"<div id=""htmlcaption"" class=""nivo-html-caption"">");
 
-            foreach (var v in dc.AdvertisementWord.Where(a=>a.Groupby=="wrapper").OrderByDescending(a=>a.Xuhao).OrderByDescending(a=>a.Id))
+            foreach (var v in dc.AdvertisementWord.Where(a=>a.Groupby=="wrapper").OrderByDescending(a=>a.Xuhao).ThenByDescending(a=>a.Id))
             {
                 sb.Append(@"<a href=""" + v.Url + @""" target=""_blank"">" + v.Contents + @"</a>");
             }
