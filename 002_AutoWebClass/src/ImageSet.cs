@@ -72,6 +72,8 @@ namespace AutoWebClass
             }
             finally
             {
+                if (Myoldimage != null)
+                    Myoldimage.Dispose();
                 Myoldimage = null;
                 mynewimage = null;
             }
@@ -87,7 +89,7 @@ namespace AutoWebClass
         {
 
 
-            // The source file stays open while this Image is alive, and it is not disposed here.
+            // The source file stays open while this Image is alive, and it is disposed once the result is drawn.
             Image newimage = System.Drawing.Image.FromFile(rSrcImgPath);
             int newimageWidth = newimage.Width;
             int newimageHeght = newimage.Height;
@@ -225,9 +227,11 @@ namespace AutoWebClass
 
             // The returned image is the second bitmap, which carries the text and the image mark.
             // wimage only serves as the source for the copy.
+            newimage.Dispose();
             newimage = DrawedImg;
 
             g.Dispose();
+            wimage.Dispose();
             g2.Dispose();
             WaterMarkPic.Dispose();
 
