@@ -188,8 +188,10 @@ namespace AutoWebClass
                     }
                     if ((userName.Length > 0) && (userPassWordHash.Length > 0))
                     {
-                        Users cookieUsers = DataAccess.GetUserByName(userName).Users;
-                        if (cookieUsers.PasswordHash == userPassWordHash)
+                        User cookieUser = DataAccess.GetUserByName(userName);
+                        Users cookieUsers = cookieUser == null ? null : cookieUser.Users;
+                        if (cookieUsers != null && cookieUsers.Locked != true && (cookieUsers.ErrorNum ?? 0) < 10 &&
+                            cookieUsers.PasswordHash == userPassWordHash)
                         {
                             _users=cookieUsers;
                             c=true;
