@@ -155,9 +155,9 @@ namespace AutoWebSite.Admin
         //翻页
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
-            // On a postback without Page in the query string, page is 0, and bindGridView then
-            // keeps the index set here.
+            // page is reset to 0 so that bindGridView keeps the index set here.
             GridView1.PageIndex = e.NewPageIndex;
+            page = 0;
             bindGridView(page); 
         }
 
@@ -262,13 +262,12 @@ namespace AutoWebSite.Admin
                     query = query + " and a.ErrorNum <= @maxError";
                 }
             }
-            // DATEDIFF by DAY compares calendar days and ignores the time. With both dates given,
-            // an end of day D becomes D+1, so a last login on day D+1 also passes. With only an
-            // end date, no day is added.
+            // DATEDIFF by DAY compares calendar days and ignores the time. The end date is used
+            // as given, so the end day itself is included.
             if (TextBox9.Text.Trim().Length > 0 && TextBox10.Text.Trim().Length > 0)
             {
                 parameters.Add(new ObjectParameter("startTime", Convert.ToDateTime(TextBox9.Text.Trim())));
-                parameters.Add(new ObjectParameter("endTime", Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1)));
+                parameters.Add(new ObjectParameter("endTime", Convert.ToDateTime(TextBox10.Text.Trim())));
                 if (query.Length == 0)
                 {
                     query = " (SqlServer.DATEDIFF('DAY', @startTime, a.LastTime) >=0 and SqlServer.DATEDIFF('DAY', @endTime, a.LastTime) <=0)";
