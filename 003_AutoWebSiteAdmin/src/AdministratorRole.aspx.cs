@@ -174,6 +174,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
+            page = e.NewPageIndex;
             bindGridView(page);
         }
 
