@@ -103,12 +103,13 @@ namespace AutoWebSite.Admin
             {
                 try
                 {
-                    // Any exception from uploadPicture is swallowed here. TextBox4 keeps its
-                    // previous text and the thrown message is not shown.
+                    // Any exception from uploadPicture is shown as an alert. TextBox4 keeps its
+                    // previous text.
                     TextBox4.Text = uploadPicture(FileUpload1);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
                 }
             }
         }
@@ -190,7 +191,7 @@ namespace AutoWebSite.Admin
                             ImageSet imageSet = new ImageSet();
                             // Width and height are parsed again here, so both boxes must hold
                             // integers before uploading. Otherwise Convert throws and
-                            // Button3_Click swallows it.
+                            // Button3_Click shows its message.
                             Bitmap tempImage1 = (Bitmap)imageSet.SmallPic(FilePath + fileName1, Convert.ToInt32(TextBox3.Text.Trim()), Convert.ToInt32(TextBox6.Text.Trim()));
 
                             // The full-size original stays on disk next to the thumbnail. Only the
@@ -232,7 +233,8 @@ namespace AutoWebSite.Admin
             {
                 // Only Src values containing '_' are handled. For example,
                 // "/UploadFile/123_ab.jpg" gives the prefix "123". Other files starting with that
-                // prefix, such as "123.jpg", are deleted, and the file Src points to is kept.
+                // prefix followed by '_' or '.', such as "123.jpg", are deleted, and the file Src
+                // points to is kept.
                 if (f.Src.IndexOf('_') >= 0)//临时生成
                 {
                     int endIndex = f.Src.LastIndexOf('/');
@@ -245,9 +247,9 @@ namespace AutoWebSite.Admin
                         {
                             try
                             {
-                                // Substring throws for names shorter than the prefix. The catch
-                                // skips that file and moves to the next one.
-                                if (NextFile.Name.Substring(0, tagFileName.Length) == tagFileName && ("/UploadFile/" + NextFile.Name) != f.Src)
+                                // If deleting a file throws, the catch skips that file and moves
+                                // to the next one.
+                                if ((NextFile.Name.StartsWith(tagFileName + "_", StringComparison.Ordinal) || NextFile.Name.StartsWith(tagFileName + ".", StringComparison.Ordinal)) && ("/UploadFile/" + NextFile.Name) != f.Src)
                                 {
                                     NextFile.Delete();
                                     cnt++;
