@@ -161,6 +161,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
+            page = 0;
             bindGridView(page);
         }
 
