@@ -70,8 +70,10 @@ namespace AutoWebSite.Admin
                 {
                     this.TextBox4.Text = uploadFile(FileUpload1);
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
+                }
             }
         }
 
