@@ -159,6 +159,7 @@ namespace AutoWebSite.Admin
         /// <param name="e"></param>
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
+            page = 0;
             GridView1.PageIndex = e.NewPageIndex;
             bindGridView(page);
         }
