@@ -82,7 +82,7 @@ namespace AutoWebSite.Admin
                 TextBox7.Text = av.Xuhao.ToString();
                 if (av.Src.Length > 0)
                 {
-                    Label1.Text = "<a href=\"" + av.Src + "\" target=\"_blank\"><font color=\"#0066FF\">查看视频</font></a>";
+                    Label1.Text = "<a href=\"" + HttpUtility.HtmlAttributeEncode(av.Src) + "\" target=\"_blank\"><font color=\"#0066FF\">查看视频</font></a>";
                 }
                 else
                 {
@@ -127,7 +127,10 @@ namespace AutoWebSite.Admin
                 {
                     TextBox4.Text = uploadFile(FileUpload1);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
+                }
             }
         }
         private string uploadFile(FileUpload fileUpload)
