@@ -136,6 +136,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
+            this.page = 0;
             this.bindGridView(this.page);
         }
 
