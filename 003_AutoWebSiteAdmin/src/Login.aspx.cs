@@ -35,7 +35,7 @@ namespace AutoWebSite.Admin
             {
                 AutoWebClass.AutoWebSiteEntities dc = new AutoWebClass.AutoWebSiteEntities(System.Configuration.ConfigurationManager.ConnectionStrings["AutoWebSiteConnectionString"].ToString());
                 AutoWebClass.Config thisconfig = dc.Config.FirstOrDefault();
-                if (thisconfig.Domain == null)
+                if (thisconfig == null || thisconfig.Domain == null)
                 {
                     this.Label1.Text = "站点未配置";
                 }
