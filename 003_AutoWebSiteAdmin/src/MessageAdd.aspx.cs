@@ -65,7 +65,7 @@ namespace AutoWebSite.Admin
                     }
                     else
                     {
-                        Label1.Text = "<a href=\"UserModi.aspx?Id=" + toUserId + "\" title=\"点击查看所属信息\">" + user.Name + "</a>";
+                        Label1.Text = "<a href=\"UserModi.aspx?Id=" + toUserId + "\" title=\"点击查看所属信息\">" + HttpUtility.HtmlEncode(user.Name) + "</a>";
                         Label1.Visible = true;
                         bool isValidate = true;
                         if (isValidate)
@@ -114,7 +114,7 @@ namespace AutoWebSite.Admin
                     }
                     else
                     {
-                        Label1.Text = "<a href=\"UserModi.aspx?Id=" + toUserId + "\" title=\"点击查看用户详情\">" + user.Name + "</a>";
+                        Label1.Text = "<a href=\"UserModi.aspx?Id=" + toUserId + "\" title=\"点击查看用户详情\">" + HttpUtility.HtmlEncode(user.Name) + "</a>";
                         Label1.Visible = true;
                     }
                 }
