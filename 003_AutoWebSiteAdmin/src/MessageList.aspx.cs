@@ -154,7 +154,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
-            bindGridView(page);
+            bindGridView(e.NewPageIndex);
         }
 
 
@@ -262,7 +262,7 @@ namespace AutoWebSite.Admin
                     filter = filter + " and   (SqlServer.DATEDIFF('DAY', @StartDate, a.SendTime) >=0 and SqlServer.DATEDIFF('DAY', @EndDate, a.SendTime) <=0)";
                 }
                 parameters.Add(new ObjectParameter("StartDate", Convert.ToDateTime(TextBox9.Text.Trim())));
-                parameters.Add(new ObjectParameter("EndDate", Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1)));
+                parameters.Add(new ObjectParameter("EndDate", Convert.ToDateTime(TextBox10.Text.Trim())));
             }
             if (TextBox9.Text.Trim().Length > 0 && TextBox10.Text.Trim().Length == 0)
             {
