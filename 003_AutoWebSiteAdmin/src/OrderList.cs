@@ -124,7 +124,7 @@ namespace AutoWebSite.Admin
                 AutoWebClass.Users user = (from a in dc.Users where a.Id == info.UserId select a).FirstOrDefault();
                 if (user != null)
                 {
-                    str = "<a href=\"UserModi.aspx?Id=" + user.Id + "\" title=\"会员\">" + user.Name + "</a>";
+                    str = "<a href=\"UserModi.aspx?Id=" + user.Id + "\" title=\"会员\">" + HttpUtility.HtmlEncode(user.Name) + "</a>";
                 }
             }
             return str;
@@ -132,6 +132,7 @@ namespace AutoWebSite.Admin
 
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
+            page = e.NewPageIndex;
             GridView1.PageIndex = e.NewPageIndex;
             bindGridView(page);
         }
@@ -198,7 +199,7 @@ namespace AutoWebSite.Admin
 
             if (TextBox9.Text.Trim().Length > 0 && TextBox10.Text.Trim().Length > 0)
             {
-                DateTime endTime = Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1);
+                DateTime endTime = Convert.ToDateTime(TextBox10.Text.Trim());
                 if (select.Length == 0)
                 {
                     select = " (SqlServer.DATEDIFF('DAY', @startTime, a.AddTime) >=0 and SqlServer.DATEDIFF('DAY', @endTime, a.AddTime) <=0)";
