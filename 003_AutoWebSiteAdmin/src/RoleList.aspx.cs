@@ -89,6 +89,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             this.GridView1.PageIndex = e.NewPageIndex;
+            this.page = e.NewPageIndex;
             bindGridView(this.page);
         }
         /// <summary>
