@@ -90,6 +90,17 @@ namespace AutoWebSite.Admin
         }
         protected void CheckBox1_CheckedChanged(object sender, EventArgs e)
         {
+            //要主管理员权限
+            if (DataAccess.GetAdminByName(HttpContext.Current.User.Identity.Name).Administrator.IfMaster != true)
+            {
+                if (!DataAccess.RoleCheck(6, 0, 2, DataAccess.GetAdminByName(HttpContext.Current.User.Identity.Name).Administrator.Id, true))    //编辑权限是否可用
+                {
+                    Response.Write("<SCRIPT language=JavaScript>");
+                    Response.Write("alert('对不起，您没有权限执行此项操作！');");
+                    Response.Write("</SCRIPT>");
+                    Response.End();
+                }
+            }
             AutoWebClass.AutoWebSiteEntities AutoWebDB = new AutoWebClass.AutoWebSiteEntities(ConfigurationManager.ConnectionStrings["AutoWebSiteConnectionString"].ToString());
             AutoWebClass.Config conf = (from config in AutoWebDB.Config select config).First();
             if (CheckBox1.Checked == true)
@@ -111,6 +122,17 @@ namespace AutoWebSite.Admin
         #region 水印上传
         protected void Button1_Click(object sender, EventArgs e)
         {
+            //要主管理员权限
+            if (DataAccess.GetAdminByName(HttpContext.Current.User.Identity.Name).Administrator.IfMaster != true)
+            {
+                if (!DataAccess.RoleCheck(6, 0, 2, DataAccess.GetAdminByName(HttpContext.Current.User.Identity.Name).Administrator.Id, true))    //编辑权限是否可用
+                {
+                    Response.Write("<SCRIPT language=JavaScript>");
+                    Response.Write("alert('对不起，您没有权限执行此项操作！');");
+                    Response.Write("</SCRIPT>");
+                    Response.End();
+                }
+            }
             if (FileUpload1.FileName.Length == 0)
             {
                 ScriptManager.RegisterStartupScript(Button2, Button2.GetType(), "Alt1", "alert('请选择水印文件');", true);                
