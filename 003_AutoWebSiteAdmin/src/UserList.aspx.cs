@@ -136,6 +136,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
+            page = e.NewPageIndex;
             bindGridView(page);
 
         }
@@ -217,7 +218,7 @@ namespace AutoWebSite.Admin
                     wherestr = wherestr + " and   (SqlServer.DATEDIFF('DAY', @startDate, a.LastTime) >=0 and SqlServer.DATEDIFF('DAY', @endDate, a.LastTime) <=0)";
                 }
                 parameters.Add(new ObjectParameter("startDate", TextBox9.Text.Trim()));
-                parameters.Add(new ObjectParameter("endDate", Convert.ToDateTime(TextBox10.Text.Trim()).AddDays(1).ToString()));
+                parameters.Add(new ObjectParameter("endDate", Convert.ToDateTime(TextBox10.Text.Trim()).ToString()));
             }
 
 
