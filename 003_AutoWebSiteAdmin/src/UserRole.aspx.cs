@@ -101,7 +101,7 @@ namespace AutoWebSite.Admin
             }
             else
             {
-                Label3.Text = users.Name;
+                Label3.Text = HttpUtility.HtmlEncode(users.Name);
             }
             // The grid is bound on every request, postbacks included. The query-string fields are
             // set before RowCommand runs, so grant and revoke act on the Id from the URL.
@@ -164,6 +164,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
+            page = 0;
             bindGridView(page);
         }
         /// <summary>
@@ -191,7 +192,7 @@ namespace AutoWebSite.Admin
                 RoleList = dc.CreateQuery<Role>(strWhere, new ObjectParameter("title", "%" + TextBox1.Text.Trim() + "%"));
             }
             // A Page value above 0 from the query string overrides any PageIndex set before
-            // binding, including the one set in PageIndexChanging.
+            // binding; PageIndexChanging clears it so the new index holds.
             if (this.page > 0)
                 GridView1.PageIndex = this.page;
             GridView1.DataSource = RoleList.ToList();
