@@ -207,7 +207,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
-            bindGridView(page);
+            bindGridView(e.NewPageIndex);
         }
         /// <summary>
         /// Builds an Entity SQL where clause from the filled-in filters, joined with "and". Typed

@@ -188,7 +188,7 @@ namespace AutoWebSite.Admin
         protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             GridView1.PageIndex = e.NewPageIndex;
-            this.bindGridView(page);
+            this.bindGridView(e.NewPageIndex);
         }
 
 
