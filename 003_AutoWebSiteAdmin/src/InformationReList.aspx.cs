@@ -146,7 +146,7 @@ namespace AutoWebSite.Admin
                 Users user = search2.FirstOrDefault();
                 if (user != null)
                 {
-                    str = "<a href=\"UserModi.aspx?Id=" + user.Id.ToString() + "\" title=\"会员\">" + user.Name + "</a>";
+                    str = "<a href=\"UserModi.aspx?Id=" + user.Id.ToString() + "\" title=\"会员\">" + HttpUtility.HtmlEncode(user.Name) + "</a>";
                 }
             }
 

@@ -72,7 +72,7 @@ namespace AutoWebSite.Admin
         AutoWebSiteEntities DB = new AutoWebSiteEntities(ConfigurationManager.ConnectionStrings["AutoWebSiteConnectionString"].ToString());
         // Loaded only on first display, to show the member's name for confirmation.
         Users user = DB.Users.Where(a => a.Id == id).First();
-        Label1.Text = user.Name;
+        Label1.Text = HttpUtility.HtmlEncode(user.Name);
       }
     }
     protected void Page_PreInit(object sender, EventArgs e)
