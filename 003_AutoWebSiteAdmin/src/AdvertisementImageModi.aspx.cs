@@ -85,7 +85,7 @@ namespace AutoWebSite.Admin
                 TextBox7.Text = ai.Xuhao.ToString();
                 if (ai.Src.Length > 0)
                 {
-                    Label1.Text = "<a href=\"" + ai.Src + "\" target=\"_blank\"><font color=\"#0066FF\">查看图片</font></a>";
+                    Label1.Text = "<a href=\"" + HttpUtility.HtmlAttributeEncode(ai.Src) + "\" target=\"_blank\"><font color=\"#0066FF\">查看图片</font></a>";
                 }
                 else
                 {
@@ -170,8 +170,9 @@ namespace AutoWebSite.Admin
                 {
                     TextBox4.Text = uploadPicture(FileUpload1);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + "');", true);
                 }
             }
         }
