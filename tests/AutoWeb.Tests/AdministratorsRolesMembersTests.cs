@@ -171,6 +171,7 @@ namespace AutoWeb.Tests
             Assert.False(Lists(web, page, name, "TextBox8", "2"));
             Assert.False(Lists(web, page, name, "TextBox9", "2020-05-11"));
             Assert.False(Lists(web, page, name, "TextBox10", "2020-05-09"));
+            Assert.False(Lists(web, page, name, "TextBox9", "2020-05-09", "TextBox10", "2020-05-09"));
             Assert.False(Lists(web, page, name + "x"));
         }
 
@@ -267,6 +268,15 @@ namespace AutoWeb.Tests
             web.Post("Button1");
             Assert.Equal(0, Db.Count("select count(*) from \"Role\" where \"Id\"=@p0", roleId));
             Assert.Equal(0, Db.Count("select (select count(*) from \"RoleRule\" where \"Id\"=@p0) + (select count(*) from \"Relation_Role_Administrator\" where \"Id\"=@p1) + (select count(*) from \"Relation_Role_Users\" where \"Id\"=@p2)", ruleId, adminLink, userLink));
+
+            // Back on the list with a Page in its address, as the edit pages return, the pager
+            // still moves to the page clicked. Newest first, p1 is on the second page, p0 on the third.
+            for (int i = 0; i <= 20; i++) Db.Scalar("insert into \"Role\" (\"Title\") values (@p0)", role + "p" + i);
+            web.Get("/Admin/RoleList.aspx?Page=1");
+            Assert.Contains("<td>" + role + "p1</td>", web.Html);
+            web.Post(null, Form("__EVENTTARGET", "GridView1", "__EVENTARGUMENT", "Page$3"));
+            Assert.Contains("<td>" + role + "p0</td>", web.Html);
+            Db.Scalar("delete from \"Role\" where \"Title\" like @p0", role + "p%");
         }
 
         [Fact]
@@ -323,6 +333,7 @@ namespace AutoWeb.Tests
             Assert.False(Lists(web, page, name, "TextBox8", "1"));
             Assert.False(Lists(web, page, name, "TextBox9", "2021-03-05"));
             Assert.False(Lists(web, page, name, "TextBox10", "2021-03-03"));
+            Assert.False(Lists(web, page, name, "TextBox9", "2021-03-03", "TextBox10", "2021-03-03"));
         }
 
         [Fact]

@@ -90,12 +90,14 @@ namespace AutoWeb.Tests
         }
 
         [Fact]
-        public void UploadWithoutAFileGetsTheMessage()
+        public void UploadWithoutAFileOrOfANonImageGetsTheMessage()
         {
             WebSession web = WebSession.LogIn();
             web.Get("/Admin/AdvertisementImageAdd.aspx");
             web.Post("Button3", new Dictionary<string, string> { { "TextBox1", "x" }, { "TextBox3", "20" }, { "TextBox6", "15" } });
             Assert.Equal(new[] { "请选择上传文件" }, web.Alerts);
+            web.Post("Button3", null, Video());
+            Assert.Equal(new[] { "上传文件不是图片类型" }, web.Alerts);
         }
 
         [Fact]

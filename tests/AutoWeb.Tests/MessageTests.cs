@@ -40,6 +40,8 @@ namespace AutoWeb.Tests
             web.Post("Button5", new Dictionary<string, string> { { "Checked", "RadioButton2" }, { "Locked", "RadioButton4" }, { "TextBox9", today }, { "TextBox10", today } });
             Assert.Contains(contents, web.Html);
             Assert.Contains("<a href=\"UserModi.aspx?Id=" + memberId + "\" title=\"会员\">" + name + "</a>", web.Html);
+            web.Post("Button5", new Dictionary<string, string> { { "TextBox9", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") }, { "TextBox10", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd") } });
+            Assert.DoesNotContain(contents, web.Html);
             web.Post("Button5", new Dictionary<string, string> { { "TextBox9", DateTime.Now.AddDays(2).ToString("yyyy-MM-dd") }, { "TextBox10", "" } });
             Assert.DoesNotContain(contents, web.Html);
 

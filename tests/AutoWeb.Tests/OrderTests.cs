@@ -46,6 +46,7 @@ namespace AutoWeb.Tests
             Assert.Equal(new[] { paid }, filter(new Dictionary<string, string> { { "Sended", "RadioButton4" } }));
             Assert.Equal(new[] { sent }, filter(new Dictionary<string, string> { { "Sended", null }, { "TextBox9", "2020-03-05" } }));
             Assert.Equal(new[] { paid }, filter(new Dictionary<string, string> { { "TextBox9", "" }, { "TextBox10", "2020-03-05" } }));
+            Assert.Empty(filter(new Dictionary<string, string> { { "TextBox9", "2020-02-01" }, { "TextBox10", "2020-02-29" } }));
             Assert.Equal(new[] { paid }, filter(new Dictionary<string, string> { { "TextBox9", "2020-02-01" }, { "TextBox10", "2020-03-01" } }));
 
             web.Post(Regex.Match(web.Html, "name=\"([^\"]*)\" value=\"修改\"").Groups[1].Value, follow: false);

@@ -32,7 +32,8 @@ namespace AutoWeb.Tests
             admin.Post("Button1");
             string src = (string)Db.Scalar("select \"Src\" from \"AdvertisementImage\" where \"Title\"=@p0", title);
             AutoWebSiteEntities dc = LibraryDataTests.Context();
-            dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "wrapper", Contents = "word " + title, Url = "http://127.0.0.1/w" });
+            dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "wrapper", Contents = "word " + title, Url = "http://127.0.0.1/w", Xuhao = 2 });
+            dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "wrapper", Contents = "later " + title, Url = "http://127.0.0.1/l", Xuhao = 1 });
             dc.AddToAdvertisementWord(new AdvertisementWord { Title = title, Groupby = "other", Contents = "other " + title, Url = "http://127.0.0.1/o" });
             dc.AddToChannel(new Channel { Title = "site " + title, ChannelType = 0 });
             dc.AddToChannel(new Channel { Title = "board " + title, ChannelType = 1 });
@@ -42,6 +43,7 @@ namespace AutoWeb.Tests
             web.Get("/index.aspx");
             Assert.Contains("<img src=\"" + src + "\" />", web.Html);
             Assert.Contains("word " + title + "</a>", web.Html);
+            Assert.True(web.Html.IndexOf("word " + title) < web.Html.IndexOf("later " + title), "the higher sequence number comes first");
             Assert.DoesNotContain("other " + title, web.Html);
             Assert.Contains("<li>site " + title + "</li>", web.Html);
             Assert.DoesNotContain("board " + title, web.Html);
@@ -61,6 +63,7 @@ namespace AutoWeb.Tests
             web.Get("/WebForm2.aspx");
             Assert.Contains(">女</option>", web.Html);
             web.Post("Button1", new Dictionary<string, string> { { "TextBox1", title }, { "Sex", "RadioButton2" }, { "TextBox2", "30" }, { "content1", "hello" } });
+            Assert.Single(web.Html.Split(new[] { ">请选择</option>" }, StringSplitOptions.None).Skip(1));
 
             Information info = LibraryDataTests.Context().Information.First(i => i.Title == title);
             Assert.Equal(10, info.ChannelId);
@@ -119,6 +122,10 @@ namespace AutoWeb.Tests
             Assert.Empty(quit.Session);
             Assert.True(quit.Response.Cookies["AutoWebSiteUserKey"].Expires < DateTime.Now);
             Request();
+            Assert.Null(Membership.LoginStation());
+
+            Db.Scalar("update \"Users\" set \"Locked\"=true where \"Id\"=@p0", member.Id);
+            Request(new HttpCookie("AutoWebSiteUserKey", cookie.Value));
             Assert.Null(Membership.LoginStation());
         }
 

@@ -65,6 +65,18 @@ namespace AutoWeb.Tests
                 WebSession image = new WebSession();
                 image.Get(src);
                 Assert.Equal(HttpStatusCode.OK, image.Status);
+
+                // An administrator who may only view the settings cannot switch the watermark off.
+                string name = LibraryDataTests.NewName("admin");
+                AutoWebClass.Membership.CreateAdmin(name, "pw");
+                object roleId = Db.Scalar("insert into \"Role\" (\"Title\") values (@p0) returning \"Id\"", name);
+                Db.Scalar("insert into \"RoleRule\" (\"RoleId\", \"TableEnum\", \"RecordId\", \"SelectTo\", \"UpdateTo\") values (@p0, 6, 0, true, false)", roleId);
+                Db.Scalar("insert into \"Relation_Role_Administrator\" (\"RoleId\", \"AdministratorId\") select @p0, \"Id\" from \"Administrator\" where \"Name\"=@p1", roleId, name);
+                WebSession viewer = WebSession.LogIn(name, "pw");
+                viewer.Get("/Admin/SiteConfig.aspx");
+                viewer.Post(null, new Dictionary<string, string> { { "CheckBox1", null }, { "__EVENTTARGET", "CheckBox1" } });
+                Assert.Equal(new[] { "对不起，您没有权限执行此项操作！" }, viewer.Alerts);
+                Assert.Equal(true, Db.Scalar("select \"IfWaterMark\" from \"Config\""));
             }
             finally
             {
