@@ -7,7 +7,7 @@
 <body>
     <form id="form1" runat="server">
     <div>
-        <%-- ToolTips carry the ids of channel 10's fields in the first data (002_AutoWebClass/sql/seed.sql):
+        <%-- ToolTips carry the ids of channel 10's fields in the first data (AutoWebClass/sql/seed.sql):
              radio 性别 items 男 = 1 and 女 = 2, int field 年龄 = 1. --%>
         <p>标题：<asp:TextBox ID="TextBox1" runat="server"></asp:TextBox></p>
         <p>性别：<asp:DropDownList ID="DropDownList1" runat="server"></asp:DropDownList></p>
