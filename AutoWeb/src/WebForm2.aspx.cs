@@ -68,7 +68,14 @@ namespace AutoWeb
             remr.Information = info;
 
             ExtendIntValue evalue2 = new ExtendIntValue();
-            evalue2.Value = Convert.ToInt32(TextBox2.Text.Trim());
+            // An empty age is saved as null; other text that is not a number is refused.
+            int age;
+            if (!int.TryParse(TextBox2.Text.Trim(), out age) && TextBox2.Text.Trim().Length > 0)
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('年龄只能为数字');", true);
+                return;
+            }
+            if (TextBox2.Text.Trim().Length > 0) evalue2.Value = age;
             evalue2.ExtendIntId = Convert.ToInt32(TextBox2.ToolTip);
 
             Relation_Information_ExtendIntValue remr2 = new Relation_Information_ExtendIntValue();

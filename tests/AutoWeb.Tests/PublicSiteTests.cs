@@ -72,6 +72,14 @@ namespace AutoWeb.Tests
             ExtendIntValue age = info.Relation_Information_ExtendIntValue.Single().ExtendIntValue;
             Assert.Equal(30, age.Value);
             Assert.Equal(1, age.ExtendIntId);
+
+            // An age that is not a number gets the message and nothing is saved; an empty age is saved as null.
+            string refused = LibraryDataTests.NewName("form"), empty = LibraryDataTests.NewName("form");
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", refused }, { "TextBox2", "x" } });
+            Assert.Equal(new[] { "年龄只能为数字" }, web.Alerts);
+            Assert.False(LibraryDataTests.Context().Information.Any(i => i.Title == refused));
+            web.Post("Button1", new Dictionary<string, string> { { "TextBox1", empty }, { "TextBox2", "" } });
+            Assert.Null(LibraryDataTests.Context().Information.First(i => i.Title == empty).Relation_Information_ExtendIntValue.Single().ExtendIntValue.Value);
         }
 
         [Fact]
