@@ -167,6 +167,18 @@ namespace AutoWebSite.Admin
         /// </summary>
         private void bindGridView(int page)
         {
+            // Filter text that Convert cannot read gets an alert, and the grid stays as it was.
+            DateTime date;
+            if (!Regex.IsMatch(TextBox7.Text.Trim() + TextBox8.Text.Trim(), "^[0-9]*$"))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('错误次数只能为数字');", true);
+                return;
+            }
+            if ((TextBox9.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox9.Text.Trim(), out date)) || (TextBox10.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox10.Text.Trim(), out date)))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('日期格式不正确');", true);
+                return;
+            }
             AutoWebSiteEntities dc = new AutoWebSiteEntities(ConfigurationManager.ConnectionStrings["AutoWebSiteConnectionString"].ToString());
             string query = "";
             List<ObjectParameter> parameters = new List<ObjectParameter>();
@@ -223,8 +235,7 @@ namespace AutoWebSite.Admin
             }
 
             // These three branches cover both bounds, the lower bound only and the upper bound
-            // only. Convert.ToInt32 throws on non-numeric text. The between test is inclusive, so
-            // 2 and 5 match counts 2 through 5.
+            // only. The between test is inclusive, so 2 and 5 match counts 2 through 5.
             if (TextBox7.Text.Trim().Length > 0 && TextBox8.Text.Trim().Length > 0)
             {
                 parameters.Add(new ObjectParameter("minError", Convert.ToInt32(TextBox7.Text.Trim())));

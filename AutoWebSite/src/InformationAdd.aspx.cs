@@ -287,8 +287,8 @@ namespace AutoWebSite.Admin
                         try
                         {
                             // The cast works as the type filter. TextBoxes, Buttons and Labels in
-                            // the same cell throw InvalidCastException, and the empty catch moves
-                            // on to the next control.
+                            // the same cell throw InvalidCastException, and the catch moves on to
+                            // the next control. An upload's own error reaches the alert below.
                             if (((FileUpload)control).ID.Length >= 23)
                             {
                                 if (((FileUpload)control).ID.Substring(0, 23) == "ExtendPictureFileUpload")
@@ -312,7 +312,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                     // Stops scanning rows once an upload has returned a URL.
                     if (inputValue.Length > 0) { break; }
@@ -320,6 +320,7 @@ namespace AutoWebSite.Admin
                 catch (Exception ex)
                 {
                     ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
+                    return;
                 }
             }
             //存储图片地址到相应的文本框
@@ -542,13 +543,14 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                     if (inputValue.Length > 0) { break; }
                 }
                 catch (Exception ex)
                 {
                     ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
+                    return;
                 }
             }
             //存储文件地址到相应的文本框
@@ -1165,9 +1167,9 @@ namespace AutoWebSite.Admin
                                 {
                                     if (extendIntId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
-                                        // Digits only, with no sign. Empty text matches the
-                                        // pattern, but Convert.ToInt32 then fails and the field
-                                        // stays null.
+                                        // Digits only, with no sign. Empty text leaves the field
+                                        // null.
+                                        if (tb.Text.Length == 0) break;
                                         if (!Regex.IsMatch(tb.Text, "^[0-9]*$"))
                                         {
                                             throw new Exception(dc.ExtendInt.Where(eti => eti.Id == extendIntId).First().Title + "只能为数字");
@@ -1178,7 +1180,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                 }
                 catch (Exception exc)
@@ -1208,9 +1210,10 @@ namespace AutoWebSite.Admin
                                 {
                                     if (extendMoneyId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
-                                        // "12" and "12.50" pass; "12.5" and "12.505" do not. Empty
-                                        // text does not pass, and the field stays null.
-                                        if (!Regex.IsMatch(tb.Text, @"^[0-9]+(.[0-9]{2})?$"))
+                                        // "12" and "12.50" pass; "12.5", "12.505" and "12,50" do
+                                        // not. Empty text leaves the field null.
+                                        if (tb.Text.Length == 0) break;
+                                        if (!Regex.IsMatch(tb.Text, @"^[0-9]+(\.[0-9]{2})?$"))
                                         {
                                             throw new Exception(dc.ExtendMoney.Where(eti => eti.Id == extendMoneyId).First().Title + "只能输入0～9的数字和两位小数");
                                         }
@@ -1220,7 +1223,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                 }
                 catch (Exception exc)
@@ -1250,6 +1253,7 @@ namespace AutoWebSite.Admin
                                 {
                                     if (extendDateId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
+                                        if (tb.Text.Length == 0) break;
                                         try
                                         {
                                             // Convert.ToDateTime parses with the server's current
@@ -1266,7 +1270,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                 }
                 catch (Exception exc)
@@ -1351,7 +1355,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                 }
                 catch (Exception exc)
@@ -1432,7 +1436,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch { }
+                        catch (InvalidCastException) { }
                     }
                 }
                 catch (Exception exc)
@@ -1716,10 +1720,9 @@ namespace AutoWebSite.Admin
                         {
                             try
                             {
-                                // Deletes files starting with the key, except the one the value
-                                // points to. Substring throws for names shorter than the key, and
-                                // the empty catch skips them.
-                                if (file.Name.Substring(0, key.Length) == key && "/UploadFile/" + file.Name != row.Value)
+                                // Deletes files named the key followed by '_' or '.', except the
+                                // one the value points to.
+                                if ((file.Name.StartsWith(key + "_", StringComparison.Ordinal) || file.Name.StartsWith(key + ".", StringComparison.Ordinal)) && "/UploadFile/" + file.Name != row.Value)
                                 {
                                     file.Delete();
                                     count++;

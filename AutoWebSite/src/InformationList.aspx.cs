@@ -217,6 +217,18 @@ namespace AutoWebSite.Admin
         /// </summary>
         private void bindGridView(int page)
         {
+            // Filter text that Convert cannot read gets an alert, and the grid stays as it was.
+            DateTime date;
+            if (!Regex.IsMatch(TextBox7.Text.Trim() + TextBox8.Text.Trim(), "^[0-9]*$"))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('浏览次数只能为数字');", true);
+                return;
+            }
+            if ((TextBox9.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox9.Text.Trim(), out date)) || (TextBox10.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox10.Text.Trim(), out date)))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('日期格式不正确');", true);
+                return;
+            }
             string strw = "";
             List<ObjectParameter> parameters = new List<ObjectParameter>();
 
@@ -350,7 +362,7 @@ namespace AutoWebSite.Admin
                     }
                 }
             }
-            // Both view bounds are inclusive. Non-numeric text makes Convert.ToInt32 throw.
+            // Both view bounds are inclusive.
             if (TextBox7.Text.Trim().Length > 0 && TextBox8.Text.Trim().Length > 0) //浏览
             {
                 parameters.Add(new ObjectParameter("clickFrom", Convert.ToInt32(TextBox7.Text.Trim())));

@@ -489,7 +489,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                     if (value.Length > 0)
@@ -500,6 +500,7 @@ namespace AutoWebSite.Admin
                 catch (Exception ex)
                 {
                     ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
+                    return;
                 }
             }
             //回填图片地址
@@ -709,7 +710,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                     if (value.Length > 0)
@@ -720,6 +721,7 @@ namespace AutoWebSite.Admin
                 catch (Exception ex)
                 {
                     ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
+                    return;
                 }
             }
             //回填附件地址
@@ -1043,6 +1045,22 @@ namespace AutoWebSite.Admin
             #endregion
 
             var information = dc.Information.Where(c => c.Id == id).First();
+            #region 验证扩展字段
+            try
+            {
+                var channel = dc.Channel.Where(c => c.Id == information.ChannelId).First();
+                foreach (var relation in channel.Relation_Channel_ExtendInt) getExtendInt(relation.ExtendIntId ?? 0);
+                foreach (var relation in channel.Relation_Channel_ExtendMoney) getExtendMoney(relation.ExtendMoneyId ?? 0);
+                foreach (var relation in channel.Relation_Channel_ExtendDate) getExtendDate(relation.ExtendDateId ?? 0);
+                foreach (var relation in channel.Relation_Channel_ExtendPicture) getExtendPicture(relation.ExtendPictureId ?? 0);
+                foreach (var relation in channel.Relation_Channel_ExtendAttachment) getExtendAttachment(relation.ExtendAttachmentId ?? 0);
+            }
+            catch (Exception ex)
+            {
+                ScriptManager.RegisterStartupScript(Button1, Button1.GetType(), "Alt1", "alert('" + ex.Message + "');", true);
+                return;
+            }
+            #endregion
             #region 更新表Information
             information.Title = this.TextBox1.Text.Trim();
             information.Xuhao = Convert.ToInt32(this.TextBox2.Text.Trim());
@@ -1539,6 +1557,7 @@ namespace AutoWebSite.Admin
                                     if (extendIntId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
                                         //是整数
+                                        if (tb.Text.Length == 0) break;
                                         if (Regex.IsMatch(tb.Text, "^[0-9]*$") == false)
                                         {
                                             throw new Exception(dc.ExtendInt.Where(eti => eti.Id == extendIntId).First().Title + "只能为数字");
@@ -1549,7 +1568,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                 }
@@ -1584,7 +1603,8 @@ namespace AutoWebSite.Admin
                                     if (extendMoneyId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
                                         //是金额
-                                        if (Regex.IsMatch(tb.Text, "^[0-9]+(.[0-9]{2})?$") == false)
+                                        if (tb.Text.Length == 0) break;
+                                        if (Regex.IsMatch(tb.Text, "^[0-9]+(\\.[0-9]{2})?$") == false)
                                         {
                                             throw new Exception(dc.ExtendMoney.Where(eti => eti.Id == extendMoneyId).First().Title + "只能输入0～9的数字和两位小数");
                                         }
@@ -1594,7 +1614,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                 }
@@ -1628,6 +1648,7 @@ namespace AutoWebSite.Admin
                                 {
                                     if (extendDateId == Convert.ToInt32(tb.ID.Substring(tb.ID.IndexOf('_') + 1, tb.ID.Length - tb.ID.IndexOf('_') - 1)))
                                     {
+                                        if (tb.Text.Length == 0) break;
                                         try
                                         {
                                             value = Convert.ToDateTime(tb.Text);
@@ -1641,7 +1662,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                 }
@@ -1726,7 +1747,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                 }
@@ -1810,7 +1831,7 @@ namespace AutoWebSite.Admin
                                 }
                             }
                         }
-                        catch
+                        catch (InvalidCastException)
                         { }
                     }
                 }
@@ -2110,7 +2131,7 @@ namespace AutoWebSite.Admin
                         {
                             try
                             {
-                                if (fileInfo.Name.Substring(0, fileName2.Length) == fileName2
+                                if ((fileInfo.Name.StartsWith(fileName2 + "_", StringComparison.Ordinal) || fileInfo.Name.StartsWith(fileName2 + ".", StringComparison.Ordinal))
                                     && "/UploadFile/" + fileInfo.Name != item.Value)
                                 {
                                     fileInfo.Delete();

@@ -161,6 +161,13 @@ namespace AutoWebSite.Admin
 
         private void bindGridView(Int32 page)
         {
+            // Filter text that Convert cannot read gets an alert, and the grid stays as it was.
+            DateTime date;
+            if ((TextBox9.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox9.Text.Trim(), out date)) || (TextBox10.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox10.Text.Trim(), out date)))
+            {
+                ClientScript.RegisterStartupScript(GetType(), "Alt1", "alert('日期格式不正确');", true);
+                return;
+            }
             string filter = "";
             List<ObjectParameter> parameters = new List<ObjectParameter>();
             #region 状态

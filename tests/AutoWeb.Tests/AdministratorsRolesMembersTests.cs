@@ -173,6 +173,10 @@ namespace AutoWeb.Tests
             Assert.False(Lists(web, page, name, "TextBox10", "2020-05-09"));
             Assert.False(Lists(web, page, name, "TextBox9", "2020-05-09", "TextBox10", "2020-05-09"));
             Assert.False(Lists(web, page, name + "x"));
+            Lists(web, page, name, "TextBox7", "x");
+            Assert.Equal(new[] { "错误次数只能为数字" }, web.Alerts);
+            Lists(web, page, name, "TextBox9", "x");
+            Assert.Equal(new[] { "日期格式不正确" }, web.Alerts);
         }
 
         [Fact]

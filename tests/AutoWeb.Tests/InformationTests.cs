@@ -19,10 +19,11 @@ namespace AutoWeb.Tests
             AutoWeb.Stubs.EdmSchemaResources.Register();
         }
 
-        /// <summary>A channel with a text field, a radio field with the items 高 and 低 and an 80×60 picture field.</summary>
+        /// <summary>A channel with a text field, a radio field with the items 高 and 低, an 80×60 picture field,
+        /// and the int 数量, money 价格, date 生日 and attachment 附件 fields.</summary>
         private class TestChannel
         {
-            public int Id, TextId, RadioId, HighId, LowId, PictureId;
+            public int Id, TextId, RadioId, HighId, LowId, PictureId, IntId, MoneyId, DateId, AttachmentId;
 
             public TestChannel()
             {
@@ -32,10 +33,18 @@ namespace AutoWeb.Tests
                 ExtendRadio radio = new ExtendRadio { Title = "级别" };
                 ExtendRadioItem high = new ExtendRadioItem { ItemName = "高" }, low = new ExtendRadioItem { ItemName = "低" };
                 ExtendPicture picture = new ExtendPicture { Title = "图片", Width = 80, Height = 60 };
+                ExtendInt number = new ExtendInt { Title = "数量" };
+                ExtendMoney money = new ExtendMoney { Title = "价格" };
+                ExtendDate date = new ExtendDate { Title = "生日" };
+                ExtendAttachment attachment = new ExtendAttachment { Title = "附件" };
                 dc.AddToChannel(channel);
                 dc.AddToExtendText(text);
                 dc.AddToExtendRadio(radio);
                 dc.AddToExtendPicture(picture);
+                dc.AddToExtendInt(number);
+                dc.AddToExtendMoney(money);
+                dc.AddToExtendDate(date);
+                dc.AddToExtendAttachment(attachment);
                 dc.SaveChanges();
                 high.ExtendRadioId = low.ExtendRadioId = radio.Id;
                 dc.AddToExtendRadioItem(high);
@@ -43,13 +52,48 @@ namespace AutoWeb.Tests
                 dc.Relation_Channel_ExtendText.AddObject(new Relation_Channel_ExtendText { ChannelId = channel.Id, ExtendTextId = text.Id });
                 dc.Relation_Channel_ExtendRadio.AddObject(new Relation_Channel_ExtendRadio { ChannelId = channel.Id, ExtendRadioId = radio.Id });
                 dc.Relation_Channel_ExtendPicture.AddObject(new Relation_Channel_ExtendPicture { ChannelId = channel.Id, ExtendPictureId = picture.Id });
+                dc.Relation_Channel_ExtendInt.AddObject(new Relation_Channel_ExtendInt { ChannelId = channel.Id, ExtendIntId = number.Id });
+                dc.Relation_Channel_ExtendMoney.AddObject(new Relation_Channel_ExtendMoney { ChannelId = channel.Id, ExtendMoneyId = money.Id });
+                dc.Relation_Channel_ExtendDate.AddObject(new Relation_Channel_ExtendDate { ChannelId = channel.Id, ExtendDateId = date.Id });
+                dc.Relation_Channel_ExtendAttachment.AddObject(new Relation_Channel_ExtendAttachment { ChannelId = channel.Id, ExtendAttachmentId = attachment.Id });
                 dc.SaveChanges();
                 Id = channel.Id; TextId = text.Id; RadioId = radio.Id; HighId = high.Id; LowId = low.Id; PictureId = picture.Id;
+                IntId = number.Id; MoneyId = money.Id; DateId = date.Id; AttachmentId = attachment.Id;
             }
 
             public string Radio(int itemId)
             {
                 return "ExtendRadio_" + RadioId + "|" + itemId;
+            }
+        }
+
+        /// <summary>
+        /// Clicks the picture and the attachment upload button with no file chosen: each gets the
+        /// message, and its box keeps what it held. Then saves with one bad custom-field value at a
+        /// time: each gets its field's message.
+        /// </summary>
+        private static void PostBadValues(WebSession web, TestChannel channel, string title)
+        {
+            foreach (string box in new[] { "ExtendPicture_" + channel.PictureId, "ExtendAttachment_" + channel.AttachmentId })
+            {
+                web.Post(box.Replace("_", "ButtonUpload_"), new Dictionary<string, string> { { box, "/UploadFile/kept.jpg" } });
+                Assert.Equal(new[] { "请选择上传文件" }, web.Alerts);
+                Assert.Equal("/UploadFile/kept.jpg", web.Field(box));
+            }
+            string[,] bad =
+            {
+                { "ExtendInt_" + channel.IntId, "x1", "数量只能为数字" },
+                { "ExtendMoney_" + channel.MoneyId, "12,50", "价格只能输入0～9的数字和两位小数" },
+                { "ExtendDate_" + channel.DateId, "2012-13-45", "生日日期输入无效，请输入如：2012-8-12" },
+                { "ExtendPicture_" + channel.PictureId, "a|b.jpg", "图片包含无效字符" },
+                { "ExtendAttachment_" + channel.AttachmentId, "a|b.txt", "附件包含无效字符" },
+            };
+            for (int i = 0; i < bad.GetLength(0); i++)
+            {
+                Dictionary<string, string> form = new Dictionary<string, string> { { "TextBox1", title } };
+                for (int j = 0; j < bad.GetLength(0); j++) form[bad[j, 0]] = i == j ? bad[j, 1] : "";
+                web.Post("Button1", form);
+                Assert.Equal(new[] { bad[i, 2] }, web.Alerts);
             }
         }
 
@@ -79,6 +123,7 @@ namespace AutoWeb.Tests
             {
                 { "TextBox1", title }, { "content1", "<p>正文</p>" },
                 { "ExtendText_" + channel.TextId, "张三" }, { channel.RadioId.ToString(), channel.Radio(channel.HighId) },
+                { "ExtendMoney_" + channel.MoneyId, "12.50" },
             });
             return (int)Db.Scalar("select \"Id\" from \"Information\" where \"Title\"=@p0", title);
         }
@@ -116,9 +161,13 @@ namespace AutoWeb.Tests
             Assert.Contains("InformationAdd.aspx?ChannelId=" + channel.Id + "\"", web.Html);
 
             string title = LibraryDataTests.NewName("信息");
+            web.Get("/Admin/InformationAdd.aspx?ChannelId=" + channel.Id);
+            PostBadValues(web, channel, title);
+            Assert.Equal(0L, Db.Count("select count(*) from \"Information\" where \"Title\"=@p0", title));
             int id = Publish(web, channel, title);
 
             Assert.Contains("信息发布成功", web.Alerts);
+            Assert.Equal(1L, Db.Count("select count(*) from \"ExtendMoneyValue\" v join \"Relation_Information_ExtendMoneyValue\" r on r.\"ExtendMoneyValueId\"=v.\"Id\" where r.\"InformationId\"=@p0 and v.\"Value\"=12.50", id));
             Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"ChannelId\"=@p1 and \"Checked\" and not \"Locked\" and \"Click\"=0 and \"Xuhao\"=\"Id\" and \"Contents\"='<p>正文</p>'", id, channel.Id));
             Assert.Equal("张三", Value("ExtendTextValue", id));
             Assert.Equal(channel.HighId, (int)Db.Scalar("select v.\"ExtendRadioItemId\" from \"ExtendRadioValue\" v join \"Relation_Information_ExtendRadioValue\" r on r.\"ExtendRadioValueId\"=v.\"Id\" where r.\"InformationId\"=@p0", id));
@@ -129,6 +178,13 @@ namespace AutoWeb.Tests
             Assert.True(name.Success, picture);
             using (Image thumbnail = Image.FromStream(new MemoryStream(Download(picture)))) Assert.Equal(new Size(80, 60), thumbnail.Size);
             Assert.NotNull(Download("/UploadFile/" + name.Groups[1].Value + ".jpg"));
+
+            // The next opening of the page deletes that upload, but not another one whose name starts with the same digits.
+            string other = name.Groups[1].Value + "5.jpg";
+            File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../site/admin/UploadFile", other), new byte[1]);
+            web.Get("/Admin/InformationAdd.aspx?ChannelId=" + channel.Id);
+            Assert.Null(Download("/UploadFile/" + name.Groups[1].Value + ".jpg"));
+            Assert.NotNull(Download("/UploadFile/" + other));
         }
 
         [Fact]
@@ -141,6 +197,8 @@ namespace AutoWeb.Tests
 
             Assert.Contains(title, Search(web, "TextBox1", title));
             Assert.Contains(title, Search(web, "TextBox1", title, "TextBox9", today, "TextBox10", today));
+            Search(web, "TextBox9", "x");
+            Assert.Equal(new[] { "日期格式不正确" }, web.Alerts);
             Assert.DoesNotContain(title, Search(web, "TextBox1", title, "TextBox9", yesterday, "TextBox10", yesterday));
             Assert.DoesNotContain(title, Search(web, "TextBox1", title.Substring(0, 4), "TextBox9", tomorrow));
         }
@@ -172,6 +230,8 @@ namespace AutoWeb.Tests
             Assert.Contains(information.Title, Search(web, "TextBox2", inChannel, "TextBox7", "5", "TextBox8", "5"));
             Assert.DoesNotContain(information.Title, Search(web, "TextBox2", inChannel, "TextBox7", "6"));
             Assert.DoesNotContain(information.Title, Search(web, "TextBox2", inChannel, "TextBox8", "4"));
+            Search(web, "TextBox7", "x");
+            Assert.Equal(new[] { "浏览次数只能为数字" }, web.Alerts);
         }
 
         [Fact]
@@ -191,6 +251,9 @@ namespace AutoWeb.Tests
             Assert.Equal(channel.Radio(channel.HighId), web.Field(channel.RadioId.ToString()));
 
             string changed = LibraryDataTests.NewName("改");
+            PostBadValues(web, channel, changed);
+            Assert.Equal(1L, Db.Count("select count(*) from \"Information\" where \"Id\"=@p0 and \"Title\"=@p1", id, title));
+            web.Get(web.Url);
             web.Post("Button1", new Dictionary<string, string>
             {
                 { "TextBox1", changed }, { "TextBox3", "7" }, { "Locked", "RadioButton4" },

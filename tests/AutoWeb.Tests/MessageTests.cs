@@ -44,6 +44,8 @@ namespace AutoWeb.Tests
             Assert.DoesNotContain(contents, web.Html);
             web.Post("Button5", new Dictionary<string, string> { { "TextBox9", DateTime.Now.AddDays(2).ToString("yyyy-MM-dd") }, { "TextBox10", "" } });
             Assert.DoesNotContain(contents, web.Html);
+            web.Post("Button5", new Dictionary<string, string> { { "TextBox9", "x" } });
+            Assert.Equal(new[] { "日期格式不正确" }, web.Alerts);
 
             web.Get("/Admin/MessageList.aspx");
             web.Post(RowButton(web, contents, "删除"));
