@@ -167,7 +167,8 @@ namespace AutoWebSite.Admin
         /// </summary>
         private void bindGridView(int page)
         {
-            // Filter text that Convert cannot read gets an alert, and the grid stays as it was.
+            // Counts that are not digits and dates that do not parse get an alert, and the grid stays
+            // as it was.
             DateTime date;
             if (!Regex.IsMatch(TextBox7.Text.Trim() + TextBox8.Text.Trim(), "^[0-9]*$"))
             {

@@ -161,7 +161,7 @@ namespace AutoWebSite.Admin
 
         private void bindGridView(Int32 page)
         {
-            // Filter text that Convert cannot read gets an alert, and the grid stays as it was.
+            // Dates that do not parse get an alert, and the grid stays as it was.
             DateTime date;
             if ((TextBox9.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox9.Text.Trim(), out date)) || (TextBox10.Text.Trim().Length > 0 && !DateTime.TryParse(TextBox10.Text.Trim(), out date)))
             {
